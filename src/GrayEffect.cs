@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class GrayEffect : MonoBehaviour
+{
+	public static void StartGray(GameObject ob)
+	{
+		if(ob.GetComponent<GrayEffect>()!=null)
+		{
+			return;
+		}
+		GrayEffect gray= ob.AddComponent<GrayEffect>();
+	}
+	public static void StopGray(GameObject ob)
+	{
+		GrayEffect gray=ob.GetComponent<GrayEffect>();
+		if(gray!=null)
+		{
+			DestroyImmediate(gray);
+		}
+	}
+}

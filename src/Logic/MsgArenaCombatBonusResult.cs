@@ -1,0 +1,22 @@
+using Logic;
+using Logic.LPC;
+
+namespace Logic
+{
+    public class MsgArenaCombatBonusResult : MsgHandler
+    {
+        public string GetName()
+        {
+            return "msg_arena_combat_bonus_result";
+        }
+
+        /// <summary>
+        /// Shows the combat bonus result in the reward dialog; nothing stored.
+        /// </summary>
+        public void Go(LPCValue para)
+        {
+            LPCValue result = para.AsMapping["result"];
+            RewardDialog.ShowReward(result);
+        }
+    }
+}
