@@ -1,0 +1,10 @@
+namespace Logic
+{
+    /// <summary>
+    /// The local player.
+    /// </summary>
+    public static class ME
+    {
+        public static User user = new User();
+    }
+}
