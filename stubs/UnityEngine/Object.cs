@@ -1,5 +1,6 @@
-// Stand-in for UnityEngine.Object: a name, an instance id, and Unity's rule that a destroyed
-// object compares equal to null.
+// Stand-in for UnityEngine.Object: a name, an instance id, Unity's rule that a destroyed object
+// compares equal to null, and Destroy (deferred to the end of the frame), DestroyImmediate,
+// Instantiate and DontDestroyOnLoad.
 namespace UnityEngine
 {
     public class Object
@@ -47,6 +48,55 @@ namespace UnityEngine
         public override string ToString()
         {
             return name + " (" + GetType().Name + ")";
+        }
+
+        /// <summary>
+        /// Destroys the object at the end of the current frame.
+        /// </summary>
+        public static void Destroy(Object obj)
+        {
+            if (obj)
+                Engine.destroyQueue.Add(obj);
+        }
+
+        public static void DestroyImmediate(Object obj)
+        {
+            if (!obj)
+                return;
+            if (obj is GameObject)
+                ((GameObject)obj).DestroyNow();
+            else if (obj is Component)
+                ((Component)obj).DestroyNow();
+            else
+                obj.destroyed = true;
+        }
+
+        /// <summary>
+        /// Clones a GameObject (or a component's GameObject) with its children into the scene:
+        /// public fields are copied, references inside the original point at their clones, and
+        /// Awake runs once the whole copy is built.
+        /// </summary>
+        public static Object Instantiate(Object original)
+        {
+            if (original is GameObject)
+                return Prefab.Clone((GameObject)original);
+            if (original is Component)
+            {
+                Component c = (Component)original;
+                GameObject copy = Prefab.Clone(c.gameObject);
+                return copy.components[c.gameObject.components.IndexOf(c)];
+            }
+            return original;
+        }
+
+        /// <summary>
+        /// Scenes are not loaded here, so every object survives; only the flag is kept.
+        /// </summary>
+        public static void DontDestroyOnLoad(Object target)
+        {
+            GameObject go = target is Component ? ((Component)target).gameObject : target as GameObject;
+            if (go != null)
+                go.dontDestroyOnLoad = true;
         }
     }
 }

@@ -1,0 +1,8 @@
+// Stand-in for UnityEngine.HideInInspector.
+namespace UnityEngine
+{
+    [System.AttributeUsage(System.AttributeTargets.Field)]
+    public class HideInInspector : System.Attribute
+    {
+    }
+}

@@ -1,0 +1,64 @@
+// Stand-in for UnityEngine.WWW: a real HTTP GET over HttpClient (which honours HTTP_PROXY).
+using System;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+
+namespace UnityEngine
+{
+    public class WWW
+    {
+        static HttpClient client;
+
+        volatile bool done;
+        byte[] data;
+        string err;
+
+        public WWW(string url)
+        {
+            if (client == null)
+                client = new HttpClient();
+            client.GetAsync(url).ContinueWith(t =>
+            {
+                try
+                {
+                    HttpResponseMessage response = t.Result;
+                    if (response.IsSuccessStatusCode)
+                        data = response.Content.ReadAsByteArrayAsync().Result;
+                    else
+                        err = (int)response.StatusCode + " " + response.ReasonPhrase;
+                }
+                catch (Exception e)
+                {
+                    err = e.GetBaseException().Message;
+                }
+                done = true;
+            });
+        }
+
+        public bool isDone
+        {
+            get { return done; }
+        }
+
+        public string error
+        {
+            get { return err; }
+        }
+
+        public byte[] bytes
+        {
+            get { return data; }
+        }
+
+        public string text
+        {
+            get { return data == null ? string.Empty : Encoding.UTF8.GetString(data); }
+        }
+
+        public static string EscapeURL(string s)
+        {
+            return WebUtility.UrlEncode(s);
+        }
+    }
+}
