@@ -10,7 +10,7 @@ using Random = Logic.Share.Random;
 /// [effect_id, strength], "level": n}. Effects already held at the given skill level come first, in
 /// section order. Upcoming rewards follow, sorted by level.
 /// </summary>
-public class ScriptM
+public partial class ScriptM
 {
     //EX_SKILLS < 270
     //聚阳破(cast_sun_storm)

@@ -6,7 +6,7 @@ using Logic.LPC;
 /// tables. Changing a bonus means editing both the cumulative table and its increment table inside
 /// the same block.
 /// </summary>
-public class ScriptM{
+public partial class ScriptM{
     //先祖英灵属性
     private static object EX_SKILLS_PROP_ANCESTOR_SPIRIT(int skill_level){
         // Returns an LPC array of {"prop": [stat id, amount], "level": n} mappings. Bonuses
@@ -277,7 +277,7 @@ public class ScriptM{
                 v1.AsArray.Add(LPCValueFactory.Create(val));
                 v2 = LPCValueFactory.CreateMapping();
                 v2.AsMapping.Add("prop",v1);
-                v2.AsMapping.Add("level",LPCValueFactory.Create(5));
+                v2.AsMapping.Add("level",LPCValueFactory.Create(10));
                 result.AsArray.Add(v2);
             }
 

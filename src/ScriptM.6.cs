@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Logic.LPC;
 
-public class ScriptM
+public partial class ScriptM
 {
 	/// <summary>
 	/// Builds the tribute skill's bonus list for skill_level. Entries for bonuses already reached

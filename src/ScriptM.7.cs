@@ -7,7 +7,7 @@ using System;
 /// "prop" (an array of a prop id and magnitude, plus a third value in the second method) and
 /// "level".
 /// </summary>
-public class ScriptM
+public partial class ScriptM
 {
 	/// <summary>
 	/// Bonuses unlock on a fixed schedule: a current-bonus block is followed by an upcoming-upgrade

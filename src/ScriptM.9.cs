@@ -6,7 +6,7 @@ using Logic.LPC;
 /// that bonus line starts). The current bonuses come first, in a fixed order. Upgrade previews
 /// follow, sorted by the level at which they unlock.
 /// </summary>
-public class ScriptM
+public partial class ScriptM
 {
     /// <summary>
     /// For skill_level 0..30 every table index stays in range. Table slots past the top tier hold

@@ -75,6 +75,11 @@ namespace Logic.LPC
             get { Check(ValueType.Int); return intValue; }
         }
 
+        public float AsFloat
+        {
+            get { Check(ValueType.Float); return floatValue; }
+        }
+
         public string AsString
         {
             get { Check(ValueType.String); return stringValue; }
