@@ -6,5 +6,6 @@ namespace Logic
     public static class ME
     {
         public static User user = new User();
+        public static bool isInGame;
     }
 }

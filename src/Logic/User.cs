@@ -6,6 +6,12 @@ namespace Logic
     public class User
     {
         public Dbase dbase = new Dbase();
+        public Status status;
+
+        public User()
+        {
+            status = new Status(dbase);
+        }
 
         public int QueryAttrib(string attrib)
         {
