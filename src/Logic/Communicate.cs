@@ -18,6 +18,11 @@ namespace Logic
         static NetworkStream stream;
         static List<byte> received = new List<byte>();
 
+        /// <summary>
+        /// The logged-in account, such as its "account" name.
+        /// </summary>
+        public static Dbase AccountInfo = new Dbase();
+
         public static void Connect(string ip, int port)
         {
             Disconnect();

@@ -7,5 +7,6 @@ namespace Logic
     {
         public static User user = new User();
         public static bool isInGame;
+        public static int serverID;
     }
 }
