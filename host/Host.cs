@@ -60,5 +60,6 @@ public static class Host
     public static void CreateStartObjects()
     {
         new GameObject("Scheduler").AddComponent<Scheduler>();
+        new GameObject("SoundPlay").AddComponent<SoundPlay>();
     }
 }

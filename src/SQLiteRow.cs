@@ -10,7 +10,7 @@ using Logic.LPC;
 /// Row of column name to raw value. Convert turns it into an LPC mapping, and Raw turns it into
 /// string pairs.
 /// </summary>
-public class SQLiteRow {
+public class SQLiteRow : IRow {
     private Dictionary<string, object> values;
 
     public SQLiteRow() {

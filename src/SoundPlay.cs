@@ -106,7 +106,7 @@ public class SoundPlay : MonoBehaviour
             Play(soundFile, false, false);
 
             // 当前音乐未播放完不再播下一首
-            while (instance.transform.Find(soundFile))
+            while (list.Contains(soundFile) || instance.transform.Find(soundFile))
             {
                 yield return null;
             }

@@ -1,0 +1,7 @@
+/// <summary>
+/// A row of a config table: a field's value by column name.
+/// </summary>
+public interface IRow
+{
+    T Query<T>(string field);
+}
