@@ -60,5 +60,8 @@ public static class Host
     public static void CreateStartObjects()
     {
         new GameObject("Scheduler").AddComponent<Scheduler>();
+        new GameObject("GameInitCtr").AddComponent<GameInitCtr>();
+        new GameObject("Pool").AddComponent<Pool>();
+        new GameObject("Sdk3rd").AddComponent<Sdk3rd>();
     }
 }

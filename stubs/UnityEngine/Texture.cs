@@ -23,5 +23,10 @@ namespace UnityEngine
         {
             return (Color[])pixels.Clone();
         }
+
+        public void SetPixels(Color[] colors)
+        {
+            colors.CopyTo(pixels, 0);
+        }
     }
 }
