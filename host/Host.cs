@@ -51,7 +51,7 @@ public static class Host
         Application.persistentDataPath = Path.GetFullPath(persistent);
         Directory.CreateDirectory(Application.persistentDataPath);
         if (proxy != null)
-            Environment.SetEnvironmentVariable("HTTP_PROXY", proxy);
+            System.Net.Http.HttpClient.DefaultProxy = new System.Net.WebProxy(proxy);
     }
 
     /// <summary>
@@ -60,6 +60,9 @@ public static class Host
     public static void CreateStartObjects()
     {
         new GameObject("Scheduler").AddComponent<Scheduler>();
+        new GameObject("GameInitCtr").AddComponent<GameInitCtr>();
+        new GameObject("Pool").AddComponent<Pool>();
         new GameObject("SoundPlay").AddComponent<SoundPlay>();
+        new GameObject("Sdk3rd").AddComponent<Sdk3rd>();
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for BestHTTP's HTTPManager, handing on to HttpClient (which honours HTTP_PROXY). The
+// Stand-in for BestHTTP's HTTPManager, handing on to HttpClient (through HttpClient.DefaultProxy). The
 // body streams in on a worker; the request's callback runs on the main thread, from an update
 // component that the first request creates, as BestHTTP's own does: once per frame while
 // fragments arrive, once more when the body is complete, and with a null response on failure
@@ -14,7 +14,6 @@ namespace BestHTTP
 {
     public static class HTTPManager
     {
-        static readonly HttpClient client = new HttpClient();
         static readonly ConcurrentQueue<Action> callbacks = new ConcurrentQueue<Action>();
         static GameObject updater;
 
@@ -33,39 +32,42 @@ namespace BestHTTP
         static async Task Stream(HTTPRequest request)
         {
             HTTPResponse response = new HTTPResponse();
-            try
+            using (HttpClient client = new HttpClient())
             {
-                using (HttpResponseMessage message = await client.GetAsync(request.Uri, HttpCompletionOption.ResponseHeadersRead))
+                try
                 {
-                    message.EnsureSuccessStatusCode();
-                    using (Stream body = await message.Content.ReadAsStreamAsync())
+                    using (HttpResponseMessage message = await client.GetAsync(request.Uri, HttpCompletionOption.ResponseHeadersRead))
                     {
-                        byte[] buffer = new byte[Math.Max(1, request.StreamFragmentSize)];
-                        int filled = 0, n;
-                        while ((n = await body.ReadAsync(buffer, filled, buffer.Length - filled)) > 0)
+                        message.EnsureSuccessStatusCode();
+                        using (Stream body = await message.Content.ReadAsStreamAsync())
                         {
-                            filled += n;
-                            if (filled == buffer.Length)
+                            byte[] buffer = new byte[Math.Max(1, request.StreamFragmentSize)];
+                            int filled = 0, n;
+                            while ((n = await body.ReadAsync(buffer, filled, buffer.Length - filled)) > 0)
                             {
-                                response.AddFragment((byte[])buffer.Clone());
-                                filled = 0;
-                                callbacks.Enqueue(() => request.Callback(request, response));
+                                filled += n;
+                                if (filled == buffer.Length)
+                                {
+                                    response.AddFragment((byte[])buffer.Clone());
+                                    filled = 0;
+                                    callbacks.Enqueue(() => request.Callback(request, response));
+                                }
                             }
+                            if (filled > 0)
+                                response.AddFragment(buffer.AsSpan(0, filled).ToArray());
                         }
-                        if (filled > 0)
-                            response.AddFragment(buffer.AsSpan(0, filled).ToArray());
                     }
+                    callbacks.Enqueue(() =>
+                    {
+                        response.Finish();
+                        request.Callback(request, response);
+                    });
                 }
-                callbacks.Enqueue(() =>
+                catch (Exception e)
                 {
-                    response.Finish();
-                    request.Callback(request, response);
-                });
-            }
-            catch (Exception e)
-            {
-                Debug.LogWarning("HTTP " + request.Uri + ": " + e.Message);
-                callbacks.Enqueue(() => request.Callback(request, null));
+                    Debug.LogWarning("HTTP " + request.Uri + ": " + e.Message);
+                    callbacks.Enqueue(() => request.Callback(request, null));
+                }
             }
         }
 

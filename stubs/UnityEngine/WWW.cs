@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.WWW: a real HTTP GET over HttpClient (which honours HTTP_PROXY).
+// Stand-in for UnityEngine.WWW: a real HTTP GET over HttpClient (through HttpClient.DefaultProxy).
 using System;
 using System.Net;
 using System.Net.Http;
@@ -8,16 +8,13 @@ namespace UnityEngine
 {
     public class WWW
     {
-        static HttpClient client;
-
         volatile bool done;
         byte[] data;
         string err;
 
         public WWW(string url)
         {
-            if (client == null)
-                client = new HttpClient();
+            HttpClient client = new HttpClient();
             client.GetAsync(url).ContinueWith(t =>
             {
                 try
@@ -32,6 +29,7 @@ namespace UnityEngine
                 {
                     err = e.GetBaseException().Message;
                 }
+                client.Dispose();
                 done = true;
             });
         }
