@@ -23,6 +23,14 @@ namespace Logic
         /// </summary>
         public static Dbase AccountInfo = new Dbase();
 
+        /// <summary>
+        /// The server's clock in seconds since 1970; the servers keep this machine's time.
+        /// </summary>
+        public static int ServerTime
+        {
+            get { return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+        }
+
         public static void Connect(string ip, int port)
         {
             Disconnect();

@@ -8,5 +8,10 @@ namespace Logic
         public static User user = new User();
         public static bool isInGame;
         public static int serverID;
+
+        public static string GetRid()
+        {
+            return user.rid;
+        }
     }
 }

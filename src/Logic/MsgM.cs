@@ -16,7 +16,7 @@ namespace Logic
         static Dictionary<string, MsgHandler> handlers;
         static Dictionary<string, Dictionary<string, DoneHook>> doneHooks = new Dictionary<string, Dictionary<string, DoneHook>>();
         static Queue<KeyValuePair<string, LPCValue>> messages = new Queue<KeyValuePair<string, LPCValue>>();
-        static Dictionary<string, string[]> messageFiles = new Dictionary<string, string[]>();
+        public static Dictionary<string, string[]> messageFiles = new Dictionary<string, string[]>();
 
         static Dictionary<string, MsgHandler> Handlers
         {

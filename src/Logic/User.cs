@@ -1,16 +1,21 @@
 namespace Logic
 {
     /// <summary>
-    /// The player's character, whose attributes such as "level" and "gem" sit in its dbase.
+    /// The player's character, whose attributes such as "level" and "gem" sit in its dbase. It
+    /// carries its properties itself: its baggage is its own pages.
     /// </summary>
-    public class User
+    public class User : Container
     {
-        public Dbase dbase = new Dbase();
         public Status status;
 
         public User()
         {
             status = new Status(dbase);
+        }
+
+        public Container baggage
+        {
+            get { return this; }
         }
 
         public int QueryAttrib(string attrib)
