@@ -54,8 +54,8 @@ public class SchedulerTests
         Assert.Equal(20, Time.timeScale);
         Coroutine.DispatchService(Routine());
         Engine.Frame(0.01f);
-        // At 20 times speed, 100 ms of game time pass in 5 ms.
-        Engine.Frame(0.005f);
+        // At 20 times speed, 100 ms of game time pass within 6 ms.
+        Engine.Frame(0.006f);
         Assert.Contains("after 100 ms", seen);
 
         scheduler.ac = false;

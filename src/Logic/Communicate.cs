@@ -72,6 +72,7 @@ namespace Logic
             {
                 return;
             }
+            bool closed;
             try
             {
                 byte[] buffer = new byte[4096];
@@ -84,10 +85,7 @@ namespace Logic
                     }
                 }
                 // A closed connection reads as readable with nothing to read.
-                if (client.Client.Poll(0, SelectMode.SelectRead) && client.Available == 0)
-                {
-                    Disconnect();
-                }
+                closed = client.Client.Poll(0, SelectMode.SelectRead) && client.Available == 0;
             }
             catch (Exception ex)
             {
@@ -103,6 +101,11 @@ namespace Logic
                 int space = line.IndexOf(' ');
                 string name = space < 0 ? line : line.Substring(0, space);
                 MsgM.Receive(name, space < 0 ? null : LPCRestoreString.RestoreFromString(line.Substring(space + 1)));
+            }
+            // The lines that came before the close are handed on first.
+            if (closed)
+            {
+                Disconnect();
             }
         }
     }
