@@ -63,6 +63,7 @@ public static class Host
         new GameObject("GameInitCtr").AddComponent<GameInitCtr>();
         new GameObject("Pool").AddComponent<Pool>();
         new GameObject("SoundPlay").AddComponent<SoundPlay>();
+        new GameObject("PlatformDelegate").AddComponent<PlatformDelegate>();
         new GameObject("Sdk3rd").AddComponent<Sdk3rd>();
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 using Logic.Operation;
 using Logic;
+using LPC = Logic.LPC;
 
 public class PlatformDelegate : MonoBehaviour {
     void Awake() {

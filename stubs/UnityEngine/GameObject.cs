@@ -2,6 +2,7 @@
 // calls that come with them.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -94,6 +95,19 @@ namespace UnityEngine
                     return found;
             }
             return default(T);
+        }
+
+        /// <summary>
+        /// Calls the named method taking the value on every behaviour of the object that has one.
+        /// </summary>
+        public void SendMessage(string methodName, object value)
+        {
+            foreach (Component c in components.ToArray())
+            {
+                MethodInfo m = c.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { value.GetType() }, null);
+                if (c is MonoBehaviour && m != null)
+                    m.Invoke(c, new[] { value });
+            }
         }
 
         /// <summary>
