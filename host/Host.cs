@@ -60,5 +60,6 @@ public static class Host
     public static void CreateStartObjects()
     {
         new GameObject("Scheduler").AddComponent<Scheduler>();
+        new GameObject("ResourcePreload").AddComponent<ResourcePreload>().resources = new string[0];
     }
 }

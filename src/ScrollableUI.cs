@@ -538,10 +538,10 @@ public class ScrollableUI {
 	/// 课时化本地列表项,且创建初始范围内的列表项.
 	/// </summary>
 	protected virtual void CreateItems() {
-		// At least _init_count rows are attempted, but the loop stops once CreateAtBottom returns
-		// null at the last item, so the real count is the smaller of the two. For example, init 5
+		// Only the _init_count rows that fit the initial range are made, fewer when the list is
+		// shorter, so the real count is the smaller of the two. For example, init 5
 		// with 3 items makes 3 rows.
-		int _init_length = Mathf.Max(_init_count, scrollableItems.Count);
+		int _init_length = Mathf.Min(_init_count, scrollableItems.Count);
 		
 		Transform _current = CreateFirstOne();
 		for (int _init_index = 1; _init_index < _init_length; ++_init_index) {

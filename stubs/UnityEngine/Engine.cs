@@ -1,6 +1,6 @@
 // The stand-in's own frame loop, in place of the Unity player: Frame advances one frame by a given
 // time and runs, in Unity's order, Start, Update, coroutines, invokes, OnGUI and the deferred
-// destroys. Reset empties the scene.
+// destroys. Reset empties the scene and starts the clock again.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -84,7 +84,7 @@ namespace UnityEngine
             invokes.Clear();
             coroutines.Clear();
             quitRequested = false;
-            Time.timeScale = 1;
+            Time.Reset();
         }
 
         static bool Runs(MonoBehaviour mb)

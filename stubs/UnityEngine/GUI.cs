@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.GUI and GUIUtility: the drawing state is kept, nothing is drawn.
+// Stand-in for UnityEngine.GUI and GUIUtility: the drawing state is kept, nothing is drawn; the
+// last DrawTexture is kept instead (drawn*).
 namespace UnityEngine
 {
     public static class GUI
@@ -7,8 +8,17 @@ namespace UnityEngine
         public static Color contentColor = new Color(1, 1, 1, 1);
         public static Matrix4x4 matrix = Matrix4x4.identity;
 
+        public static Rect drawnPosition;
+        public static Texture drawnImage;
+        public static Matrix4x4 drawnMatrix;
+        public static Color drawnColor;
+
         public static void DrawTexture(Rect position, Texture image)
         {
+            drawnPosition = position;
+            drawnImage = image;
+            drawnMatrix = matrix;
+            drawnColor = color;
         }
     }
 

@@ -12,9 +12,9 @@ namespace UnityEngine
             return Math.Abs(f);
         }
 
-        public static int Max(int a, int b)
+        public static int Min(int a, int b)
         {
-            return Math.Max(a, b);
+            return Math.Min(a, b);
         }
 
         public static float Sin(float f)

@@ -11,6 +11,12 @@ namespace UnityEngine
             get { return new Matrix4x4 { m = System.Numerics.Matrix4x4.Identity }; }
         }
 
+        public Vector3 MultiplyPoint3x4(Vector3 point)
+        {
+            System.Numerics.Vector3 p = System.Numerics.Vector3.Transform(new System.Numerics.Vector3(point.x, point.y, point.z), m);
+            return new Vector3(p.X, p.Y, p.Z);
+        }
+
         public static Matrix4x4 operator *(Matrix4x4 a, Matrix4x4 b)
         {
             // Unity multiplies column vectors, System.Numerics row vectors.

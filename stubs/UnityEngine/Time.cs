@@ -9,6 +9,12 @@ namespace UnityEngine
         public static float realtimeSinceStartup { get; private set; }
         public static float timeScale = 1;
 
+        internal static void Reset()
+        {
+            time = deltaTime = realtimeSinceStartup = 0;
+            timeScale = 1;
+        }
+
         internal static void Advance(float unscaled)
         {
             realtimeSinceStartup += unscaled;
