@@ -64,6 +64,7 @@ public static class Host
         new GameObject("Pool").AddComponent<Pool>();
         new GameObject("SoundPlay").AddComponent<SoundPlay>();
         new GameObject("PlatformDelegate").AddComponent<PlatformDelegate>();
+        new GameObject("ResourcePreload").AddComponent<ResourcePreload>().resources = new string[0];
         new GameObject("Sdk3rd").AddComponent<Sdk3rd>();
     }
 }
