@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Transform: the parent/children tree, finding by name, enumeration over
-// the children, and a position that the stand-in only keeps.
+// the children, and the positions that the stand-in only keeps.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -11,6 +11,7 @@ namespace UnityEngine
         Transform _parent;
 
         public Vector3 position;
+        public Vector3 localPosition;
 
         public Transform parent
         {
