@@ -24,7 +24,7 @@ public class ScriptRun
 
     public ScriptRun()
     {
-        Engine.Reset();
+        TestEngine.Reset();
         ME.user = new User();
         foreach (string pos in new[] { "1-0-0", "1-0-1", "2-0-0" })
             ME.user.LoadProperty(PropertyM.CreateProperty("b" + pos, new LPCMapping()), pos);

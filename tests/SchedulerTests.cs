@@ -12,7 +12,7 @@ public class SchedulerTests
 
     public SchedulerTests()
     {
-        Engine.Reset();
+        TestEngine.Reset();
         Host.Setup(Path.Combine(AppContext.BaseDirectory, "../../../../Assets"), Path.Combine(Path.GetTempPath(), "scheduler-tests"), null);
         Host.CreateStartObjects();
         scheduler = GameObject.Find("Scheduler").GetComponent<Scheduler>();

@@ -22,7 +22,7 @@ public class SdkTests : IDisposable
         string root = AppContext.BaseDirectory;
         while (!Directory.Exists(Path.Combine(root, "Assets")))
             root = Path.GetDirectoryName(root);
-        Engine.Reset();
+        TestEngine.Reset();
         Host.Setup(Path.Combine(root, "Assets"), Path.Combine(Path.GetTempPath(), "sdk-tests"), null);
         // The AAA address points at this test's server stand-in.
         setting = (Dictionary<string, string>)typeof(GameSetting).GetProperty("Setting", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);

@@ -14,7 +14,7 @@ public class SoundTests
     {
         Host.Setup(Path.Combine(AppContext.BaseDirectory, "../../../../Assets"),
             Path.Combine(Path.GetTempPath(), "sound-tests"), null);
-        Engine.Reset();
+        TestEngine.Reset();
         Host.CreateStartObjects();
         SoundPlay.Enable = true;
     }
@@ -97,7 +97,7 @@ public class SoundTests
 
         // A new start: the static flag is back to its default and PlayerPrefs alone tells.
         typeof(SoundPlay).GetField("denySound", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-        Engine.Reset();
+        TestEngine.Reset();
         Host.CreateStartObjects();
         Assert.False(SoundPlay.Enable);
         SoundPlay.Play("click", false, false);

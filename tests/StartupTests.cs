@@ -24,7 +24,7 @@ public class StartupTests
         }
         if (server == null)
             server = StubServer.GameServers.Start(new[] { "--http", "0", "--root", Path.Combine(temp, "web") });
-        Engine.Reset();
+        TestEngine.Reset();
         Host.Setup(Path.Combine(root, "Assets"), Path.Combine(temp, "persistent"), "http://127.0.0.1:" + server.HttpPort);
         GameInitCtr.init = false;
         GameInitCtr.iCanCreateMummy = 63;

@@ -1,4 +1,25 @@
+using System.Collections;
+using System.Reflection;
 using Xunit;
 
 // The engine stand-in and the client keep static state, so tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+static class TestEngine
+{
+    /// <summary>
+    /// Empties the scene and restarts the clock, and drops the client's own coroutines and timers
+    /// that earlier tests left waiting (such as a pending AutoQuit).
+    /// </summary>
+    public static void Reset()
+    {
+        UnityEngine.Engine.Reset();
+        Clear(typeof(Coroutine), "services");
+        Clear(typeof(Logic.Timer), "timers");
+    }
+
+    static void Clear(System.Type type, string field)
+    {
+        ((IList)type.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+    }
+}

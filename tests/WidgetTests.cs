@@ -10,7 +10,7 @@ public class WidgetTests
 {
     public WidgetTests()
     {
-        Engine.Reset();
+        TestEngine.Reset();
         Host.Setup(AppContext.BaseDirectory, Path.Combine(AppContext.BaseDirectory, "persistent"), null);
         Host.CreateStartObjects();
     }

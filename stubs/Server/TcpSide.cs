@@ -54,10 +54,10 @@ namespace StubServer
         {
             HashSet<string> names = new HashSet<string>();
             bool closed = false;
-            NetworkStream stream = client.GetStream();
-            new Thread(() => Play(stream, names, ref closed)) { IsBackground = true }.Start();
             try
             {
+                NetworkStream stream = client.GetStream();
+                new Thread(() => Play(stream, names, ref closed)) { IsBackground = true }.Start();
                 StreamReader reader = new StreamReader(stream, new UTF8Encoding(false));
                 string line;
                 while ((line = reader.ReadLine()) != null)
