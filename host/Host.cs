@@ -61,6 +61,7 @@ public static class Host
     {
         new GameObject("Scheduler").AddComponent<Scheduler>();
         new GameObject("GameInitCtr").AddComponent<GameInitCtr>();
+        new GameObject("ZipBundleCtr").AddComponent<ZipBundleCtr>();
         new GameObject("Pool").AddComponent<Pool>();
         new GameObject("SoundPlay").AddComponent<SoundPlay>();
         new GameObject("Sdk3rd").AddComponent<Sdk3rd>();

@@ -199,8 +199,8 @@ public class ZipBundleCtr : MonoBehaviour {
 			if (!SevenFile.DecompressDir(string.Format("{0}/{1}", ZipBundleCtr.root, zipFile), tmpPath)) {
 				unpackOk = "fail";
 				lock (ZipBundleCtr.localPackInfo) {
-					ZipBundleCtr.toZipFiles[file.flag].Remove(file.classify);
-					if (ZipBundleCtr.toZipFiles[file.flag].Count == 0) ZipBundleCtr.toZipFiles.Remove(file.flag);
+					if (ZipBundleCtr.toZipFiles.ContainsKey(file.flag)) ZipBundleCtr.toZipFiles[file.flag].Remove(file.classify);
+					if (ZipBundleCtr.toZipFiles.ContainsKey(file.flag) && ZipBundleCtr.toZipFiles[file.flag].Count == 0) ZipBundleCtr.toZipFiles.Remove(file.flag);
 					ZipBundleCtr.UpdateUnzipFiles();
 				}
 				return;
@@ -210,8 +210,8 @@ public class ZipBundleCtr : MonoBehaviour {
 				if (!SevenFile.Decompress(filePath, string.Format("{0}/{1}.assetbundle", ZipBundleCtr.root, Path.GetFileNameWithoutExtension(filePath)))) {
 					unpackOk = "fail";
 					lock (ZipBundleCtr.localPackInfo) {
-						ZipBundleCtr.toZipFiles[file.flag].Remove(file.classify);
-						if (ZipBundleCtr.toZipFiles[file.flag].Count == 0) ZipBundleCtr.toZipFiles.Remove(file.flag);
+						if (ZipBundleCtr.toZipFiles.ContainsKey(file.flag)) ZipBundleCtr.toZipFiles[file.flag].Remove(file.classify);
+						if (ZipBundleCtr.toZipFiles.ContainsKey(file.flag) && ZipBundleCtr.toZipFiles[file.flag].Count == 0) ZipBundleCtr.toZipFiles.Remove(file.flag);
 						ZipBundleCtr.UpdateUnzipFiles();
 					}
 					return;
@@ -221,8 +221,8 @@ public class ZipBundleCtr : MonoBehaviour {
 			lock (ZipBundleCtr.localPackInfo) {
 				ZipBundleCtr.UpdateLocalVer(file.flag, file.classify, file.ver);
 
-				ZipBundleCtr.toZipFiles[file.flag].Remove(file.classify);
-				if (ZipBundleCtr.toZipFiles[file.flag].Count == 0) ZipBundleCtr.toZipFiles.Remove(file.flag);
+				if (ZipBundleCtr.toZipFiles.ContainsKey(file.flag)) ZipBundleCtr.toZipFiles[file.flag].Remove(file.classify);
+				if (ZipBundleCtr.toZipFiles.ContainsKey(file.flag) && ZipBundleCtr.toZipFiles[file.flag].Count == 0) ZipBundleCtr.toZipFiles.Remove(file.flag);
 				ZipBundleCtr.UpdateUnzipFiles();
 
 				File.Delete(string.Format("{0}/{1}", ZipBundleCtr.root, zipFile));

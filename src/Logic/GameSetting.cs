@@ -4,7 +4,8 @@ using UnityEngine;
 namespace Logic
 {
     /// <summary>
-    /// Where the client finds its servers: the [game] section of StreamingAssets/GameSetting.ini.
+    /// Where the client finds its servers and resource packs: the [game] section of
+    /// StreamingAssets/GameSetting.ini.
     /// </summary>
     public static class GameSetting
     {
@@ -36,6 +37,29 @@ namespace Logic
         public static string IpMapDomainFilePath
         {
             get { return Setting["ipmap"]; }
+        }
+
+        /// <summary>
+        /// Base URL of the resource packs, ending in "/".
+        /// </summary>
+        public static string AssetbundleBaseURL
+        {
+            get { return Setting["assetbundle"]; }
+        }
+
+        /// <summary>
+        /// The server the client recommends: the first of the server list; null while it is empty.
+        /// </summary>
+        public static Dictionary<string, string> RecommendServer
+        {
+            get
+            {
+                foreach (Dictionary<string, string> server in ServerListM.servers.Values)
+                {
+                    return server;
+                }
+                return null;
+            }
         }
 
         /// <summary>
