@@ -31,7 +31,8 @@ public class ScriptRun
         AroundM.dbase.Set("current_room/room", LPCValueFactory.Create("hall"));
         RankM.hasRankData = false;
         App.Init();
-        Host.CreateStartObjects();
+        // Only the scheduler of the start objects: the others' web requests would log their own errors.
+        new GameObject("Scheduler").AddComponent<Scheduler>();
         bool last = false;
         MsgM.RegisterDoneHook("msg_action", "test", (cmd, para) => last = true);
         StringWriter o = new StringWriter(), e = new StringWriter();

@@ -28,6 +28,7 @@ public class StartupTests
         Host.Setup(Path.Combine(root, "Assets"), Path.Combine(temp, "persistent"), "http://127.0.0.1:" + server.HttpPort);
         GameInitCtr.init = false;
         GameInitCtr.iCanCreateMummy = 63;
+        GameInitCtr.IpMapDomain = string.Empty;
         App.alart.text = null;
         FontSwitchCtr.font = null;
     }
@@ -45,7 +46,7 @@ public class StartupTests
     public void StartsUpAgainstTheServerStandIn()
     {
         Host.CreateStartObjects();
-        RunUntil(() => GameInitCtr.init && GameInitCtr.iCanCreateMummy != 63);
+        RunUntil(() => GameInitCtr.init && GameInitCtr.iCanCreateMummy != 63 && GameInitCtr.IpMapDomain != string.Empty);
 
         Assert.True(GameInitCtr.init);
         Assert.Equal("server 1", Logic.ServerListM.servers["1"]["name"]);
