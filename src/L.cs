@@ -1,3 +1,6 @@
+/// <summary>
+/// The client's strings, which are hidden from a reader: each is its key's own name.
+/// </summary>
 public static class L
 {
     public static string ACTIVITYUI_MENU_1 = "ACTIVITYUI_MENU_1";
