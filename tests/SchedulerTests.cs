@@ -13,7 +13,7 @@ public class SchedulerTests
     public SchedulerTests()
     {
         TestEngine.Reset();
-        Host.Setup(Path.Combine(AppContext.BaseDirectory, "../../../../Assets"), Path.Combine(Path.GetTempPath(), "scheduler-tests"), null);
+        Host.Setup(Path.Combine(TestEngine.Root, "Assets"), Path.Combine(Path.GetTempPath(), "scheduler-tests"), null);
         Host.CreateStartObjects();
         scheduler = GameObject.Find("Scheduler").GetComponent<Scheduler>();
     }

@@ -19,9 +19,7 @@ public class SdkTests : IDisposable
 
     public SdkTests()
     {
-        string root = AppContext.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(root, "Assets")))
-            root = Path.GetDirectoryName(root);
+        string root = TestEngine.Root;
         TestEngine.Reset();
         Host.Setup(Path.Combine(root, "Assets"), Path.Combine(Path.GetTempPath(), "sdk-tests"), null);
         // The AAA address points at this test's server stand-in.

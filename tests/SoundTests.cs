@@ -12,7 +12,7 @@ public class SoundTests
 
     public SoundTests()
     {
-        Host.Setup(Path.Combine(AppContext.BaseDirectory, "../../../../Assets"),
+        Host.Setup(Path.Combine(TestEngine.Root, "Assets"),
             Path.Combine(Path.GetTempPath(), "sound-tests"), null);
         TestEngine.Reset();
         Host.CreateStartObjects();

@@ -14,9 +14,7 @@ public class StartupTests
 
     public StartupTests()
     {
-        root = AppContext.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(root, "Assets")))
-            root = Path.GetDirectoryName(root);
+        root = TestEngine.Root;
         foreach (string file in new[] { "serverlist.ini", "ipmap.txt", "autoupdate/web/game_start.php" })
         {
             Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(temp, "web", file)));

@@ -8,6 +8,19 @@ using Xunit;
 static class TestEngine
 {
     /// <summary>
+    /// The repository's root, which holds Assets/ and tests/.
+    /// </summary>
+    public static readonly string Root = FindRoot();
+
+    static string FindRoot()
+    {
+        string root = System.AppContext.BaseDirectory;
+        while (!System.IO.Directory.Exists(System.IO.Path.Combine(root, "Assets")))
+            root = System.IO.Path.GetDirectoryName(root);
+        return root;
+    }
+
+    /// <summary>
     /// Empties the scene and restarts the clock, and drops the client's own coroutines and timers
     /// that earlier tests left waiting (such as a pending AutoQuit).
     /// </summary>

@@ -24,9 +24,7 @@ public class WorldBossTests : IDisposable
 
     public WorldBossTests()
     {
-        string root = AppContext.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(root, "Assets")))
-            root = Path.GetDirectoryName(root);
+        string root = TestEngine.Root;
         TestEngine.Reset();
         Host.Setup(Path.Combine(root, "Assets"), Path.Combine(Path.GetTempPath(), "worldboss-persistent"), null);
         ME.user = new User();

@@ -18,9 +18,7 @@ public class WorldCupTests : IDisposable
 
     public WorldCupTests()
     {
-        string root = AppContext.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(root, "Assets")))
-            root = Path.GetDirectoryName(root);
+        string root = TestEngine.Root;
         TestEngine.Reset();
         Host.Setup(Path.Combine(root, "Assets"), Path.Combine(Path.GetTempPath(), "worldcup-persistent"), null);
         ME.user = new User();

@@ -17,9 +17,7 @@ public class ZipBundleTests
 
     public ZipBundleTests()
     {
-        string root = AppContext.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(root, "Assets")))
-            root = Path.GetDirectoryName(root);
+        string root = TestEngine.Root;
         foreach (string file in new[] { "serverlist.ini", "ipmap.txt", "autoupdate/web/game_start.php" })
         {
             Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(temp, "web", file)));
