@@ -49,20 +49,12 @@ public class SdkTests : IDisposable
         server.Stop();
     }
 
-    static void RunUntil(Func<bool> done)
-    {
-        for (int i = 0; i < 100 && !done(); i++)
-        {
-            Engine.Frame(0.1f);
-            Thread.Sleep(5);
-        }
-    }
 
     [Fact]
     public void LoginThroughConnectSendsTheDevicesAccountToTheAAA()
     {
         sdk.Connect(button);
-        RunUntil(() => server.Received.Length > 0);
+        TestEngine.RunUntil(() => server.Received.Length > 0, 100);
 
         Assert.Equal("CMD_LOGIN_AAA ([\"account\":\"10001\",\"password\":\"\",\"version\":\"1.0.0\",\"extra\":(["
             + "\"client\":\"android\",\"token\":\"device-token\",\"3rdplatform\":\"3rd\",]),])", server.Received[0]);
@@ -114,17 +106,17 @@ public class SdkTests : IDisposable
         Communicate.Connect("127.0.0.1", server.TcpPort);
         ME.isInGame = true;
         sdk.OnLogout("");
-        RunUntil(() => server.Received.Length > 0);
+        TestEngine.RunUntil(() => server.Received.Length > 0, 100);
         Assert.Equal("CMD_LOGOUT ([])", server.Received[0]);
         Assert.True(ReconnectCtr.normalDisconnect);
 
         ME.isInGame = false;
         SceneM.IsLoading = true;
         sdk.OnLogout("");
-        RunUntil(() => !Communicate.IsConnected());
+        TestEngine.RunUntil(() => !Communicate.IsConnected(), 100);
         Assert.True(Communicate.IsConnected());
         SceneM.IsLoading = false;
-        RunUntil(() => !Communicate.IsConnected());
+        TestEngine.RunUntil(() => !Communicate.IsConnected(), 100);
         Assert.False(Communicate.IsConnected());
         Assert.Single(server.Received);
     }
@@ -163,16 +155,16 @@ public class SdkTests : IDisposable
         Assert.False(Communicate.IsConnected());
 
         PlatformSupport.AuthResult(0, new Dictionary<string, string> { { "account", "a" }, { "password", "p" }, { "sid", "9" } });
-        RunUntil(() => server.Received.Length > 0);
+        TestEngine.RunUntil(() => server.Received.Length > 0, 100);
         Assert.Contains("CMD_LOGIN_AAA ([\"account\":\"a\",\"password\":\"p\",\"version\":\"1.0.0\",\"extra\":(["
             + "\"account\":\"a\",\"password\":\"p\",\"sid\":\"9\",\"client\":\"android\",]),])", server.Received);
 
         SceneM.IsLoading = true;
         PlatformSupport.Logout(0, new Dictionary<string, string>());
-        RunUntil(() => !Communicate.IsConnected());
+        TestEngine.RunUntil(() => !Communicate.IsConnected(), 100);
         Assert.True(Communicate.IsConnected());
         SceneM.IsLoading = false;
-        RunUntil(() => SceneM.currScene == "Login");
+        TestEngine.RunUntil(() => SceneM.currScene == "Login", 100);
         Assert.False(Communicate.IsConnected());
         Assert.Equal("Login", SceneM.currScene);
     }

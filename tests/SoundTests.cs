@@ -27,31 +27,26 @@ public class SoundTests
         return children;
     }
 
-    static void Frames(int n)
-    {
-        for (int i = 0; i < n; i++)
-            Engine.Frame(dt);
-    }
 
     [Fact]
     public void PlayModesOnAClipAlreadyPlaying()
     {
         SoundPlay.Play("bgm", false, false);
-        Frames(1);
+        TestEngine.Frames(1, dt);
         Transform first = Assert.Single(Children());
         Assert.Equal(SoundPlay.SOUND_MAX, first.GetComponent<AudioSource>().volume);
 
         SoundPlay.Play("bgm", false, false, Mode.QUEUE);
-        Frames(1);
+        TestEngine.Frames(1, dt);
         Assert.Same(first, Assert.Single(Children()));
         SoundPlay.Play("bgm", false, false, Mode.IMMEDIATELY);
-        Frames(1);
+        TestEngine.Frames(1, dt);
         Assert.Equal(2, Children().Count);
         SoundPlay.Play("bgm", false, false, Mode.INTERRUPT);
-        Frames(1);
+        TestEngine.Frames(1, dt);
         Assert.NotSame(first, Assert.Single(Children()));
         SoundPlay.Stop(false);
-        Frames(1);
+        TestEngine.Frames(1, dt);
     }
 
     [Fact]
@@ -61,7 +56,7 @@ public class SoundTests
         List<string> seen = new List<string>();
         for (int i = 0; i < 14; i++)
         {
-            Frames(1);
+            TestEngine.Frames(1, dt);
             seen.Add(string.Join(",", Children().ConvertAll(t => t.name)));
         }
         Assert.Equal("click", seen[0]);
@@ -75,13 +70,13 @@ public class SoundTests
     {
         SoundPlay.Play("bgm", false, false);
         SoundPlay.Stop("bgm", false);
-        Frames(2);
+        TestEngine.Frames(2, dt);
         Assert.Empty(Children());
 
         string scene = SceneM.LoadingScene;
         SoundPlay.Play("bgm", false, false);
         SceneM.LoadingScene = "other";
-        Frames(2);
+        TestEngine.Frames(2, dt);
         SceneM.LoadingScene = scene;
         Assert.Empty(Children());
     }
@@ -90,9 +85,9 @@ public class SoundTests
     public void MuteDestroysTheChildrenAndIsKeptAcrossStarts()
     {
         SoundPlay.Play("bgm", false, false);
-        Frames(1);
+        TestEngine.Frames(1, dt);
         SoundPlay.Enable = false;
-        Frames(1);
+        TestEngine.Frames(1, dt);
         Assert.Empty(Children());
 
         // A new start: the static flag is back to its default and PlayerPrefs alone tells.
@@ -101,7 +96,7 @@ public class SoundTests
         Host.CreateStartObjects();
         Assert.False(SoundPlay.Enable);
         SoundPlay.Play("click", false, false);
-        Frames(2);
+        TestEngine.Frames(2, dt);
         Assert.Empty(Children());
         SoundPlay.Enable = true;
     }
@@ -113,11 +108,11 @@ public class SoundTests
         List<float> volumes = new List<float>();
         for (int i = 0; i < 4; i++)
         {
-            Frames(1);
+            TestEngine.Frames(1, dt);
             volumes.Add((float)Math.Round(Children()[0].GetComponent<AudioSource>().volume, 2));
         }
         Assert.Equal(new[] { 0.21f, 0.42f, 0.63f, 0.7f }, volumes);
-        Frames(1);
+        TestEngine.Frames(1, dt);
         Assert.Empty(Children());
     }
 
@@ -125,22 +120,22 @@ public class SoundTests
     public void ALoopPausesFiveSecondsOrOneFrameInCombat()
     {
         SoundPlay.Play("click", true, true);
-        Frames(1);
+        TestEngine.Frames(1, dt);
         AudioSource source = Children()[0].GetComponent<AudioSource>();
-        Frames(37);
+        TestEngine.Frames(37, dt);
         Assert.False(source.isPlaying);
-        Frames(1);
+        TestEngine.Frames(1, dt);
         Assert.True(source.isPlaying);
 
         Logic.ME.isInGame = true;
         Logic.ME.user.dbase.Set("status/COMBAT", Logic.LPC.LPCValueFactory.Create(1));
-        Frames(4);
+        TestEngine.Frames(4, dt);
         Assert.False(source.isPlaying);
-        Frames(1);
+        TestEngine.Frames(1, dt);
         Logic.ME.isInGame = false;
         Assert.True(source.isPlaying);
         SoundPlay.Stop(false);
-        Frames(1);
+        TestEngine.Frames(1, dt);
     }
 
     [Fact]

@@ -31,20 +31,12 @@ public class StartupTests
         FontSwitchCtr.font = null;
     }
 
-    static void RunUntil(Func<bool> done)
-    {
-        for (int i = 0; i < 300 && !done(); i++)
-        {
-            Engine.Frame(0.1f);
-            Thread.Sleep(5);
-        }
-    }
 
     [Fact]
     public void StartsUpAgainstTheServerStandIn()
     {
         Host.CreateStartObjects();
-        RunUntil(() => GameInitCtr.init && GameInitCtr.iCanCreateMummy != 63 && GameInitCtr.IpMapDomain != string.Empty);
+        TestEngine.RunUntil(() => GameInitCtr.init && GameInitCtr.iCanCreateMummy != 63 && GameInitCtr.IpMapDomain != string.Empty, 300);
 
         Assert.True(GameInitCtr.init);
         Assert.Equal("server 1", Logic.ServerListM.servers["1"]["name"]);
@@ -62,13 +54,13 @@ public class StartupTests
         File.Delete(Path.Combine(temp, "web/serverlist.ini"));
         File.Delete(Path.Combine(temp, "web/autoupdate/web/game_start.php"));
         Host.CreateStartObjects();
-        RunUntil(() => App.alart.text != null);
+        TestEngine.RunUntil(() => App.alart.text != null, 300);
         Assert.Equal(L.GameInitCtr_2, App.alart.text);
         float shown = Time.time;
 
-        RunUntil(() => Time.time > shown + 4.8f);
+        TestEngine.RunUntil(() => Time.time > shown + 4.8f, 300);
         Assert.False(Engine.quitRequested);
-        RunUntil(() => Engine.quitRequested);
+        TestEngine.RunUntil(() => Engine.quitRequested, 300);
         Assert.InRange(Time.time - shown, 4.8f, 5.3f);
         Assert.False(GameInitCtr.init);
         Assert.Equal(63, GameInitCtr.iCanCreateMummy);

@@ -31,6 +31,24 @@ static class TestEngine
         Clear(typeof(Logic.Timer), "timers");
     }
 
+    public static void Frames(int count, float dt)
+    {
+        for (int i = 0; i < count; i++)
+            UnityEngine.Engine.Frame(dt);
+    }
+
+    /// <summary>
+    /// Runs frames of 0.1 s, with a short real pause for the network, until done or the count.
+    /// </summary>
+    public static void RunUntil(System.Func<bool> done, int frames)
+    {
+        for (int i = 0; i < frames && !done(); i++)
+        {
+            UnityEngine.Engine.Frame(0.1f);
+            System.Threading.Thread.Sleep(5);
+        }
+    }
+
     static void Clear(System.Type type, string field)
     {
         ((IList)type.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();

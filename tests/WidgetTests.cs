@@ -15,11 +15,6 @@ public class WidgetTests
         Host.CreateStartObjects();
     }
 
-    static void Frames(int count, float dt)
-    {
-        for (int i = 0; i < count; i++)
-            Engine.Frame(dt);
-    }
 
     [Fact]
     public void GrayCtrGraysEveryWidgetOnceAndStopRestoresTheColours()
@@ -70,7 +65,7 @@ public class WidgetTests
         Assert.True(child.activeInHierarchy);
         Assert.True(ani.isPlaying);
         ani.Stop();
-        Frames(6, 0.5f);
+        TestEngine.Frames(6, 0.5f);
         Assert.True(ani.isPlaying);
     }
 
@@ -91,7 +86,7 @@ public class WidgetTests
             Vector3 p = go.transform.position;
             Assert.True(Math.Abs(p.x - 1) <= 0.2f && p.y == 2 && p.z == 3);
         }
-        Frames(2, 0.05f);
+        TestEngine.Frames(2, 0.05f);
         Assert.False(shake.IsPlaying);
         Assert.Equal(new Vector3(1, 2, 3), go.transform.position);
     }
@@ -120,7 +115,7 @@ public class WidgetTests
         ActionFactory.Add(Action("kill", shown));
 
         AnimationEndCtr.End();
-        Frames(10, 0.05f);
+        TestEngine.Frames(10, 0.05f);
         Assert.Equal(new[] { "hit", "kill" }, shown);
         Assert.False(Scene.IsScenePlaying() || ActionFactory.HasData);
         Assert.True(effect != null);
@@ -139,9 +134,9 @@ public class WidgetTests
         ActionFactory.Add(Endless());
 
         AnimationEndCtr.End();
-        Frames(9, 1);
+        TestEngine.Frames(9, 1);
         AnimationEndCtr.End();
-        Frames(5, 1);
+        TestEngine.Frames(5, 1);
         Assert.True(Scene.IsScenePlaying() && first != null);
         Engine.Frame(1);
         // The animation is ended: the endless action stops and the queued one is dropped.
@@ -149,7 +144,7 @@ public class WidgetTests
         Assert.True(first == null);
         // The refused second End would have cleared this one by now.
         GameObject second = EffectPreLoader.Preload(new GameObject("ef_b"));
-        Frames(10, 1);
+        TestEngine.Frames(10, 1);
         Assert.True(second != null);
         EffectPreLoader.Clear();
     }
@@ -161,10 +156,10 @@ public class WidgetTests
         UIPanel panel = go.AddComponent<UIPanel>();
         go.AddComponent<StaticPanelCtr>();
 
-        Frames(30, 0.02f);
+        TestEngine.Frames(30, 0.02f);
         Assert.False(panel.widgetsAreStatic);
         MainMenuItem.IsMoving = true;
-        Frames(5, 0.02f);
+        TestEngine.Frames(5, 0.02f);
         Assert.False(panel.widgetsAreStatic);
         MainMenuItem.IsMoving = false;
         Engine.Frame(0.02f);
@@ -205,7 +200,7 @@ public class WidgetTests
         Engine.Frame(0.05f);
         Assert.Equal("(1) 2 3 4 (5)", Rows(list.transform));
         ai.scrollableOb.bounds.center.z -= 1.6f;
-        Frames(2, 0.05f);
+        TestEngine.Frames(2, 0.05f);
         Assert.Equal("0 1 2 (3)", Rows(list.transform));
     }
 
@@ -239,11 +234,11 @@ public class WidgetTests
         new GameObject("Preload").AddComponent<ResourcePreload>().resources = new[] { "prefabs/a", "", "prefabs/b" };
         List<string> answered = new List<string>();
 
-        Frames(4, 0.4f);
+        TestEngine.Frames(4, 0.4f);
         ResourceCtr.DownLoad("late", delegate(UnityEngine.Object ob) { answered.Add("late"); }, ResourceCtr.PRIORITY.LOW, 300);
         ResourceCtr.DownLoad("urgent", delegate(UnityEngine.Object ob) { answered.Add("urgent"); }, ResourceCtr.PRIORITY.NORMAL, 300);
         // One load a frame: the urgent one first, then the two preloads, then the late one.
-        Frames(3, 0.4f);
+        TestEngine.Frames(3, 0.4f);
         Assert.Equal(new[] { "urgent" }, answered);
         Engine.Frame(0.4f);
         Assert.Equal(new[] { "urgent", "late" }, answered);

@@ -42,11 +42,6 @@ public class WorldBossTests : IDisposable
         server.Stop();
     }
 
-    static void Frames(int n)
-    {
-        for (int i = 0; i < n; i++)
-            Engine.Frame(0.1f);
-    }
 
     /// <summary>
     /// A server message, its LPC written with ' for ".
@@ -54,7 +49,7 @@ public class WorldBossTests : IDisposable
     static void Receive(string name, string lpc)
     {
         MsgM.Receive(name, LPCRestoreString.RestoreFromString(lpc.Replace('\'', '"')));
-        Frames(1);
+        TestEngine.Frames(1, 0.1f);
     }
 
     void Attrib(string lpc)
@@ -75,7 +70,7 @@ public class WorldBossTests : IDisposable
     {
         Receive("MSG_NOTIFY_WORLD_BOSS_INFO", "(['end_time':" + (now + endIn) + ",])");
         WorldBossUI.Show();
-        Frames(4);
+        TestEngine.Frames(4, 0.1f);
         ui = FullScreenHardPoint.instance.GetComponentInChildren<WorldBossUI>();
         panel = ui.GetComponentInChildren<ScrollInfoPanel>();
     }
@@ -94,7 +89,7 @@ public class WorldBossTests : IDisposable
     void Click(int slot)
     {
         panel.GetButton(slot).GetComponent<CButton>().OnClick();
-        Frames(2);
+        TestEngine.Frames(2, 0.1f);
     }
 
     /// <summary>
@@ -104,7 +99,7 @@ public class WorldBossTests : IDisposable
     {
         Transform dialog = FullScreenHardPoint.instance.transform.Cast<Transform>().Last();
         dialog.Find("Ok").GetComponent<CButton>().OnClick();
-        Frames(1);
+        TestEngine.Frames(1, 0.1f);
         return dialog.name;
     }
 
@@ -140,7 +135,7 @@ public class WorldBossTests : IDisposable
         // Closed: the reward button with its effect while a reward waits, else the return only.
         Attrib("'world_boss_bonus':1,");
         Info(-1);
-        Frames(10);
+        TestEngine.Frames(10, 0.1f);
         Assert.Equal(new[] { "icon_return", "icon_reward" }, Buttons());
         Assert.Equal(L.WorldBoss_21, ui.lbActivityRemainTime.text);
         Assert.NotNull(panel.GetButton(1).transform.Find("ef_ui_008_1(Clone)"));
@@ -203,7 +198,7 @@ public class WorldBossTests : IDisposable
 
         Click(3);
         Attrib("'world_boss_fight_time':" + (now - 1) + ",'hearten_stop_time':" + (now - 1) + ",");
-        Frames(10);
+        TestEngine.Frames(10, 0.1f);
         Assert.Equal("", ButtonPart(2, "Label"));
         Assert.True(CombatM.EnableAutoCombat);
         Assert.Contains("CMD_START_WORLD_BOSS_COMBAT ([\"mode\":0,])", Sent());
@@ -211,7 +206,7 @@ public class WorldBossTests : IDisposable
         Assert.True(panel.GetButton(1).GetComponent<CButton>().enabled);
 
         Receive("MSG_NOTIFY_WORLD_BOSS_INFO", "(['end_time':" + (now - 1) + ",])");
-        Frames(10);
+        TestEngine.Frames(10, 0.1f);
         Assert.Equal(L.WorldBoss_21, ui.lbActivityRemainTime.text);
         Assert.Equal(new[] { "icon_return" }, Buttons());
     }

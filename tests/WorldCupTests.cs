@@ -33,17 +33,12 @@ public class WorldCupTests : IDisposable
         server.Stop();
     }
 
-    static void Frames(int n)
-    {
-        for (int i = 0; i < n; i++)
-            Engine.Frame(0.1f);
-    }
 
     static WorldCupFightUI Open()
     {
         GameObject screens = new GameObject("新界面");
         WorldCupFightUI.Show();
-        Frames(3);
+        TestEngine.Frames(3, 0.1f);
         return screens.GetComponentInChildren<WorldCupFightUI>();
     }
 
@@ -60,7 +55,7 @@ public class WorldCupTests : IDisposable
     public void FightScreenOpensUnderTheNewScreenSwitchesPanelsAndReturnsToTheWorldCup()
     {
         WorldCupFightUI.Show();
-        Frames(3);
+        TestEngine.Frames(3, 0.1f);
         Assert.Null(GameObject.Find("ui_WorldCupFightUI(Clone)"));
 
         ME.user.dbase.Set("world_cup_chip", LPCValueFactory.Create(7));
@@ -80,7 +75,7 @@ public class WorldCupTests : IDisposable
         Assert.Equal("S-|P-", Selection(ui));
 
         ui.infoPanel.GetButton(0).GetComponent<CButton>().OnClick();
-        Frames(3);
+        TestEngine.Frames(3, 0.1f);
         Assert.True(ui == null);
         Assert.NotNull(GameObject.Find("新界面").GetComponentInChildren<WorldCupUI>());
     }
@@ -100,7 +95,7 @@ public class WorldCupTests : IDisposable
             Thread.Sleep(1);
         now++;
         MsgM.Receive("MSG_WORLD_CUP_INFO", LPCRestoreString.RestoreFromString("([\"stop_bet_time\":" + (now + stopIn) + ",\"count_time\":" + (now + countIn) + ",])"));
-        Frames(2);
+        TestEngine.Frames(2, 0.1f);
         L.WorldCupFight_3 = nameof(L.WorldCupFight_3);
         Assert.Equal(text, label.text);
     }
@@ -126,14 +121,14 @@ public class WorldCupTests : IDisposable
         panel.imagePath = "Textures/monsterHalfIcon/monsterhalficon_1";
         panel.rewardText = Part<UILabel>(go, "Rewards");
         go.SetActive(true);
-        Frames(2);
+        TestEngine.Frames(2, 0.1f);
         Assert.Equal("monsterhalficon_1", panel.image.mainTexture.name);
         Assert.False(panel.getRewardBtn.enabled);
         panel.input.text = " \t";
-        Frames(1);
+        TestEngine.Frames(1, 0.1f);
         Assert.False(panel.getRewardBtn.enabled);
         panel.input.text = " a ";
-        Frames(1);
+        TestEngine.Frames(1, 0.1f);
         Assert.True(panel.getRewardBtn.enabled);
 
         // Cleared before the next frame disables the button: the click gets the message only.
@@ -148,7 +143,7 @@ public class WorldCupTests : IDisposable
         for (int i = 0; i < 300 && server.Received.Length == 0; i++)
             Thread.Sleep(10);
         Assert.Equal(new[] { "CMD_INPUT_BILLING_CARD ([\"code\":\"CODE1\",\"card_type\":0,])" }, server.Received);
-        Frames(1);
+        TestEngine.Frames(1, 0.1f);
         Assert.False(panel.getRewardBtn.enabled);
 
         StringWriter output = new StringWriter();

@@ -62,17 +62,9 @@ public class ZipBundleTests
         // A device starts once a process: the tasks of the start before are dropped.
         ((IList)typeof(ZipBundleCtr).GetField("backgroundTasks", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         Host.CreateStartObjects();
-        RunUntil(() => GameInitCtr.init);
+        TestEngine.RunUntil(() => GameInitCtr.init, 300);
     }
 
-    static void RunUntil(Func<bool> done)
-    {
-        for (int i = 0; i < 300 && !done(); i++)
-        {
-            Engine.Frame(0.1f);
-            Thread.Sleep(5);
-        }
-    }
 
     string Persistent(string file)
     {
@@ -85,7 +77,7 @@ public class ZipBundleTests
         long size = MakePack("city_base", "ui_main", "ui_city") + MakePack("all_extra", "monster_1");
         StartClient();
         ZipBundleCtr.DownLoad(ZipBundleCtr.STEP.试炼塔);
-        RunUntil(() => ZipBundleCtr.status == ZipBundleCtr.STATUS.未下载);
+        TestEngine.RunUntil(() => ZipBundleCtr.status == ZipBundleCtr.STATUS.未下载, 300);
 
         Assert.Equal(string.Empty, ZipBundleCtr.error);
         Assert.Equal(100, ZipBundleCtr.unpackProgress);
@@ -104,7 +96,7 @@ public class ZipBundleTests
         ZipBundleCtr.DownLoad(ZipBundleCtr.STEP.试炼塔);
         Assert.Equal(0, ZipBundleCtr.totalBytes);
         Assert.Equal(100, ZipBundleCtr.unpackProgress);
-        RunUntil(() => ZipBundleCtr.status == ZipBundleCtr.STATUS.未下载);
+        TestEngine.RunUntil(() => ZipBundleCtr.status == ZipBundleCtr.STATUS.未下载, 300);
         Assert.Equal(string.Empty, ZipBundleCtr.error);
     }
 
@@ -113,7 +105,7 @@ public class ZipBundleTests
     {
         StartClient();
         ZipBundleCtr.DownLoad(ZipBundleCtr.STEP.主城);
-        RunUntil(() => ZipBundleCtr.error != string.Empty);
+        TestEngine.RunUntil(() => ZipBundleCtr.error != string.Empty, 300);
 
         Assert.Equal(L.FullLoadingUI_2, ZipBundleCtr.error);
         Assert.Equal(ZipBundleCtr.STATUS.未下载, ZipBundleCtr.status);
@@ -131,7 +123,7 @@ public class ZipBundleTests
         StartClient();
         ZipBundleCtr.DownLoad(ZipBundleCtr.STEP.主城);
         Assert.Equal(50, ZipBundleCtr.unpackProgress);
-        RunUntil(() => ZipBundleCtr.error != string.Empty);
+        TestEngine.RunUntil(() => ZipBundleCtr.error != string.Empty, 300);
 
         Assert.Equal(L.FullLoadingUI_2, ZipBundleCtr.error);
         Assert.Equal(ZipBundleCtr.STATUS.未下载, ZipBundleCtr.status);
@@ -142,7 +134,7 @@ public class ZipBundleTests
         File.WriteAllBytes(Path.Combine(packs, "city_base.7z"), good);
         StartClient();
         ZipBundleCtr.DownLoad(ZipBundleCtr.STEP.主城);
-        RunUntil(() => ZipBundleCtr.status == ZipBundleCtr.STATUS.未下载);
+        TestEngine.RunUntil(() => ZipBundleCtr.status == ZipBundleCtr.STATUS.未下载, 300);
         Assert.Equal(string.Empty, ZipBundleCtr.error);
         Assert.True(File.Exists(Persistent("ui_main.assetbundle")));
         Assert.Equal(new[] { "city,base,1" }, File.ReadAllLines(Persistent("local_pack_info.txt")));
