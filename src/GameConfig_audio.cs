@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using UnityEngine;
 
 /// <summary>
 /// The audio table: name, type and resource of each sound. It is read on first use from
@@ -17,17 +16,16 @@ public class GameConfig_audio
         {
             if (_instance == null)
             {
-                _instance = new GameConfig_audio(((TextAsset)Resources.Load("etc/game/audio")).text);
+                _instance = new GameConfig_audio(new List<string>(Logic.FileUtil2.ReadResourceLines("etc/game/audio")));
             }
             return _instance;
         }
     }
 
-    GameConfig_audio(string text)
+    GameConfig_audio(List<string> lines)
     {
-        string[] lines = text.Replace("\r", "").Split('\n');
         string[] columns = lines[0].Split('\t');
-        for (int i = 1; i < lines.Length; i++)
+        for (int i = 1; i < lines.Count; i++)
         {
             if (lines[i].Trim().Length == 0)
             {
