@@ -28,6 +28,16 @@ public class Sdk3rd : SdkBase
         isLoad = true;
     }
 
+    /// <summary>
+    /// Clears the account as the base does, then asks the device to sign in again; its answer,
+    /// OnLoginResult, completes the relogin.
+    /// </summary>
+    public override void Relogin()
+    {
+        base.Relogin();
+        Login();
+    }
+
     public static void RecordLoginPlatform(string platform)
     {
         loginPlatform = platform;

@@ -41,6 +41,9 @@ public class PackingTests : IDisposable
 
         Assert.True(SevenFile.Decompress(dir + "/in.7z", dir + "/out.txt"));
         Assert.Equal(text, File.ReadAllText(dir + "/out.txt"));
+        Assert.True(SevenFile.Compress(Write("empty.txt", ""), dir + "/empty.7z"));
+        Assert.True(SevenFile.Decompress(dir + "/empty.7z", dir + "/empty.out"));
+        Assert.Equal("", File.ReadAllText(dir + "/empty.out"));
         Assert.False(SevenFile.Decompress(dir + "/missing.7z", dir + "/out2.txt"));
     }
 

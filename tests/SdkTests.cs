@@ -64,6 +64,19 @@ public class SdkTests : IDisposable
     }
 
     [Fact]
+    public void ReloginAsksTheDeviceAgainAndSendsItsNewAccount()
+    {
+        sdk.Connect(button);
+        TestEngine.RunUntil(() => server.Received.Length > 0, 100);
+        AndroidJavaObject.loginResult = "uid=10002&token=new-token&nick=other";
+        sdk.Connect(button, true);
+        TestEngine.RunUntil(() => server.Received.Length > 1, 100);
+
+        Assert.Equal("CMD_LOGIN_AAA ([\"account\":\"10002\",\"password\":\"\",\"version\":\"1.0.0\",\"extra\":(["
+            + "\"client\":\"android\",\"token\":\"new-token\",\"3rdplatform\":\"3rd\",]),])", server.Received[1]);
+    }
+
+    [Fact]
     public void WithoutAnAnswerTheLoginFailsAfter120SecondsOfDeviceTime()
     {
         AndroidJavaObject.loginResult = null;

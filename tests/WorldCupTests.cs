@@ -100,29 +100,13 @@ public class WorldCupTests : IDisposable
         Assert.Equal(text, label.text);
     }
 
-    static T Part<T>(GameObject parent, string name) where T : Component
-    {
-        GameObject part = new GameObject(name);
-        part.transform.parent = parent.transform;
-        return part.AddComponent<T>();
-    }
-
     [Fact]
     public void ExchangeCodeNeedsVisibleTextIsSentOnceAndTheForumButtonOpensTheBbs()
     {
         MessageM.message = NewBie.lastOp = null;
-        GameObject go = new GameObject("ExchangeReward");
-        go.SetActive(false);
-        ExchangeReward panel = go.AddComponent<ExchangeReward>();
-        panel.getRewardBtn = Part<CButton>(go, "GetReward");
-        panel.rewardBtn = Part<CButton>(go, "Forum");
-        panel.input = Part<UIInput>(go, "Input");
-        panel.image = Part<UITexture>(go, "Image");
-        panel.imagePath = "Textures/monsterHalfIcon/monsterhalficon_1";
-        panel.rewardText = Part<UILabel>(go, "Rewards");
-        go.SetActive(true);
+        ExchangeReward panel = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("prefabs/Activity/ExchangeReward"))).GetComponent<ExchangeReward>();
         TestEngine.Frames(2, 0.1f);
-        Assert.Equal("monsterhalficon_1", panel.image.mainTexture.name);
+        Assert.Equal("exchange_reward", panel.image.mainTexture.name);
         Assert.False(panel.getRewardBtn.enabled);
         panel.input.text = " \t";
         TestEngine.Frames(1, 0.1f);

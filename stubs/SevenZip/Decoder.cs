@@ -14,9 +14,9 @@ namespace SevenZip.Sdk.Compression.Lzma
 
         public void Code(Stream inStream, Stream outStream, long inSize, long outSize, ICodeProgress progress)
         {
-            decoder.Code(inStream, outStream, inSize, outSize, null);
-            if (progress != null)
-                progress.SetProgress(inSize, outSize);
+            // An output size of 0 writes nothing, as the LZMA SDK's decoder does.
+            if (outSize != 0)
+                decoder.Code(inStream, outStream, inSize, outSize, null);
         }
     }
 }

@@ -46,13 +46,8 @@ namespace SevenZip.Sdk.Compression.Lzma
         public void Code(Stream inStream, Stream outStream, long inSize, long outSize, ICodeProgress progress)
         {
             var lzma = new LzmaStream(new LzmaEncoderProperties(endMarker, dictionarySize, numFastBytes), false, new KeepOpen(outStream));
-            if (inSize < 0)
-                inStream.CopyTo(lzma);
-            else
-                CopyBytes(inStream, lzma, inSize);
+            CopyBytes(inStream, lzma, inSize);
             lzma.Dispose();
-            if (progress != null)
-                progress.SetProgress(inSize, outStream.Length);
         }
 
         static void CopyBytes(Stream from, Stream to, long count)
