@@ -21,7 +21,6 @@ public static class ResourceCtr
     {
         public string path;
         public CallBack cb;
-        public DownLoadHook hook;
         public PRIORITY priority;
     }
 
@@ -34,7 +33,7 @@ public static class ResourceCtr
 
     public static void DownLoad(string path, CallBack cb, DownLoadHook hook, PRIORITY priority)
     {
-        requests.Add(new Request { path = path, cb = cb, hook = hook, priority = priority });
+        requests.Add(new Request { path = path, cb = cb, priority = priority });
         if (requests.Count == 1)
         {
             Coroutine.DispatchService(Load());
@@ -83,12 +82,7 @@ public static class ResourceCtr
                 }
             }
             requests.Remove(next);
-            Object ob = Resources.Load(next.path);
-            if (next.hook != null)
-            {
-                next.hook(next.path, 1);
-            }
-            next.cb(ob);
+            next.cb(Resources.Load(next.path));
         }
     }
 }

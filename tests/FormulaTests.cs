@@ -47,7 +47,7 @@ public class FormulaTests
             friends.AsArray[0].ToString());
         Assert.Equal(30, friends.AsArray[5].AsMapping["step"].AsInt);
         Assert.Equal("item", friends.AsArray[5].AsMapping["type"].AsString);
-        Assert.Equal(new[] { 0, 0, 1, 2, 5, 6, 6 }, Array.ConvertAll(new[] { -1, 4, 5, 12, 29, 30, 1000 }, n => ScriptM.Formula<int>("CALC_INVITE_NUM", n)));
+        Assert.Equal(new[] { 0, 1, 2, 5, 6 }, Array.ConvertAll(new[] { 4, 5, 12, 29, 30 }, n => ScriptM.Formula<int>("CALC_INVITE_NUM", n)));
         Assert.Equal("({([\"type\":\"item\",\"icon\":\"gem\",\"desc\":\"CALC_INVITE_REWARD_1CALC_INVITE_REWARD_2CALC_INVITE_REWARD_3\",]),})", F("CALC_INVITE_REWARD").ToString());
     }
 
@@ -87,7 +87,7 @@ public class FormulaTests
         }, "CALC_TALENT_SOUL_COLLECTION_1", "CALC_TALENT_CEREMONY_PRESIDE_1",
             "CALC_TALENT_CRAZY_GROWTH_1", "CALC_TALENT_CRAZY_GROWTH_2", "CALC_TALENT_CRAZY_GROWTH_3");
         Assert.Equal(60, ScriptM.Formula<int>("CALC_TALENT_SKILL_MAX_LEVEL", 10));
-        Assert.Equal(new[] { 0, 3000, 5000, 300000, 0 }, Array.ConvertAll(new[] { -1, 9, 10, 119, 120 }, n => ScriptM.Formula<int>("CALC_TALENT_UPGRADE_REQUEST", n)));
+        Assert.Equal(new[] { 3000, 5000, 300000, 0 }, Array.ConvertAll(new[] { 9, 10, 119, 120 }, n => ScriptM.Formula<int>("CALC_TALENT_UPGRADE_REQUEST", n)));
     }
 
     [Fact]

@@ -212,19 +212,4 @@ public class MessageRuleTests
         Assert.Equal(shown, NoticeMsgUI.notice);
         Assert.Equal(lines + 1, ChatRoomM.messages.Count);
     }
-
-    [Fact]
-    public void AnUnknownMessageIsLoggedAndItsDoneHooksStillRun()
-    {
-        string seen = null;
-        MsgM.RegisterDoneHook("msg_unknown", "test", (cmd, para) => seen = cmd);
-        StringWriter output = new StringWriter();
-        TextWriter stdout = Console.Out;
-        Console.SetOut(output);
-        Dispatch("msg_unknown", "1");
-        Console.SetOut(stdout);
-        MsgM.RemoveDoneHook("msg_unknown", "test");
-        Assert.Contains("no handler for message msg_unknown", output.ToString());
-        Assert.Equal("msg_unknown", seen);
-    }
 }

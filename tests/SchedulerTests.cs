@@ -13,9 +13,7 @@ public class SchedulerTests
     public SchedulerTests()
     {
         TestEngine.Reset();
-        Host.Setup(Path.Combine(TestEngine.Root, "Assets"), Path.Combine(Path.GetTempPath(), "scheduler-tests"), null);
-        Host.CreateStartObjects();
-        scheduler = GameObject.Find("Scheduler").GetComponent<Scheduler>();
+        scheduler = new GameObject("Scheduler").AddComponent<Scheduler>();
     }
 
     IEnumerator Routine()

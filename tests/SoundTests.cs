@@ -15,8 +15,17 @@ public class SoundTests
         Host.Setup(Path.Combine(TestEngine.Root, "Assets"),
             Path.Combine(Path.GetTempPath(), "sound-tests"), null);
         TestEngine.Reset();
-        Host.CreateStartObjects();
+        StartObjects();
         SoundPlay.Enable = true;
+    }
+
+    /// <summary>
+    /// The start objects that play sound.
+    /// </summary>
+    static void StartObjects()
+    {
+        new GameObject("Scheduler").AddComponent<Scheduler>();
+        new GameObject("SoundPlay").AddComponent<SoundPlay>();
     }
 
     static List<Transform> Children()
@@ -93,7 +102,7 @@ public class SoundTests
         // A new start: the static flag is back to its default and PlayerPrefs alone tells.
         typeof(SoundPlay).GetField("denySound", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         TestEngine.Reset();
-        Host.CreateStartObjects();
+        StartObjects();
         Assert.False(SoundPlay.Enable);
         SoundPlay.Play("click", false, false);
         TestEngine.Frames(2, dt);

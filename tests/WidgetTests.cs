@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.IO;
 using SuperGiantBundle;
 using UnityEngine;
 using Xunit;
@@ -11,8 +10,7 @@ public class WidgetTests
     public WidgetTests()
     {
         TestEngine.Reset();
-        Host.Setup(AppContext.BaseDirectory, Path.Combine(AppContext.BaseDirectory, "persistent"), null);
-        Host.CreateStartObjects();
+        new GameObject("Scheduler").AddComponent<Scheduler>();
     }
 
 

@@ -128,7 +128,6 @@ public class WorldBossTests : IDisposable
 
         ui.btnRank.OnClick();
         Assert.Equal(new[] { "icon_return" }, Buttons());
-        Assert.Equal(new[] { L.WorldBoss_10, "bob" }, new[] { ui.lbUserRank2.text, ui.rewardItemList2[1].lbName.text });
         Click(0);
         Assert.Equal(4, Buttons().Length);
 

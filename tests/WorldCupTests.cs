@@ -90,13 +90,19 @@ public class WorldCupTests : IDisposable
         UILabel label = Open().GetComponentInChildren<WorldCupFightTime>().freshTime;
         // The bet text shows the time alone; a fresh second keeps the clock still meanwhile.
         L.WorldCupFight_3 = "{0}";
-        int now = Communicate.ServerTime;
-        while (Communicate.ServerTime == now)
-            Thread.Sleep(1);
-        now++;
-        MsgM.Receive("MSG_WORLD_CUP_INFO", LPCRestoreString.RestoreFromString("([\"stop_bet_time\":" + (now + stopIn) + ",\"count_time\":" + (now + countIn) + ",])"));
-        TestEngine.Frames(2, 0.1f);
-        L.WorldCupFight_3 = nameof(L.WorldCupFight_3);
+        try
+        {
+            int now = Communicate.ServerTime;
+            while (Communicate.ServerTime == now)
+                Thread.Sleep(1);
+            now++;
+            MsgM.Receive("MSG_WORLD_CUP_INFO", LPCRestoreString.RestoreFromString("([\"stop_bet_time\":" + (now + stopIn) + ",\"count_time\":" + (now + countIn) + ",])"));
+            TestEngine.Frames(2, 0.1f);
+        }
+        finally
+        {
+            L.WorldCupFight_3 = nameof(L.WorldCupFight_3);
+        }
         Assert.Equal(text, label.text);
     }
 

@@ -28,7 +28,7 @@ namespace Logic
         /// </summary>
         public static int ServerTime
         {
-            get { return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+            get { return (int)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds; }
         }
 
         public static void Connect(string ip, int port)

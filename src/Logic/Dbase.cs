@@ -13,8 +13,8 @@ namespace Logic
         Dictionary<string, KeyValuePair<string[], Task>> triggers = new Dictionary<string, KeyValuePair<string[], Task>>();
 
         /// <summary>
-        /// The value at path, or def when any part of the path is missing. T is int, string,
-        /// LPCValue, LPCArray or LPCMapping.
+        /// The value at path, or def when any part of the path is missing. T is int, string or
+        /// LPCValue.
         /// </summary>
         public T Query<T>(string path, T def)
         {
@@ -38,14 +38,6 @@ namespace Logic
             if (typeof(T) == typeof(string))
             {
                 return (T)(object)v.AsString;
-            }
-            if (typeof(T) == typeof(LPCArray))
-            {
-                return (T)(object)v.AsArray;
-            }
-            if (typeof(T) == typeof(LPCMapping))
-            {
-                return (T)(object)v.AsMapping;
             }
             return (T)(object)v;
         }

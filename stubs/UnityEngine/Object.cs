@@ -72,7 +72,7 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Clones a GameObject (or a component's GameObject) with its children into the scene:
+        /// Clones a GameObject with its children into the scene:
         /// public fields are copied, references inside the original point at their clones, and
         /// Awake runs once the whole copy is built.
         /// </summary>
@@ -80,12 +80,6 @@ namespace UnityEngine
         {
             if (original is GameObject)
                 return Prefab.Clone((GameObject)original);
-            if (original is Component)
-            {
-                Component c = (Component)original;
-                GameObject copy = Prefab.Clone(c.gameObject);
-                return copy.components[c.gameObject.components.IndexOf(c)];
-            }
             return original;
         }
 

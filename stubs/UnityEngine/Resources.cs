@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Resources and TextAsset: Load reads the file of that path under
 // Assets/Resources/ (any extension): a .json file is a prefab, read into GameObjects; art (.png,
-// .jpg, .tga, .ttf, .wav, .ogg, .mp3) is a blank placeholder with the asset's name (a .wav clip
+// .wav) is a blank placeholder with the asset's name (a .wav clip
 // takes its length from its header); anything else is a TextAsset. Null if there is no such file.
 using System.Collections.Generic;
 using System.IO;
@@ -42,19 +42,10 @@ namespace UnityEngine
                     asset = Prefab.Read(File.ReadAllText(file), name);
                     break;
                 case ".png":
-                case ".jpg":
-                case ".tga":
                     asset = new Texture2D(1, 1);
-                    break;
-                case ".ttf":
-                    asset = new Font();
                     break;
                 case ".wav":
                     asset = new AudioClip { length = WavLength(File.ReadAllBytes(file)) };
-                    break;
-                case ".ogg":
-                case ".mp3":
-                    asset = new AudioClip();
                     break;
                 default:
                     asset = new TextAsset { bytes = File.ReadAllBytes(file) };

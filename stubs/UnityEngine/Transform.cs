@@ -33,11 +33,6 @@ namespace UnityEngine
             }
         }
 
-        public int childCount
-        {
-            get { return children.Count; }
-        }
-
         /// <summary>
         /// A child by name, or a path of names such as "Panel/Button"; inactive ones count.
         /// </summary>

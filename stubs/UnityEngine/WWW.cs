@@ -44,11 +44,6 @@ namespace UnityEngine
             get { return err; }
         }
 
-        public byte[] bytes
-        {
-            get { return data; }
-        }
-
         public string text
         {
             get { return data == null ? string.Empty : Encoding.UTF8.GetString(data); }

@@ -23,7 +23,10 @@ namespace Logic.LPC
                 if (pos == text.Length)
                     return v;
             }
-            catch (Exception e) when (e is FormatException || e is OverflowException)
+            catch (FormatException)
+            {
+            }
+            catch (OverflowException)
             {
             }
             return LPCValueFactory.Create(text);
