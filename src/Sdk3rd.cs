@@ -29,12 +29,11 @@ public class Sdk3rd : SdkBase
     }
 
     /// <summary>
-    /// Clears the account as the base does, then asks the device to sign in again; its answer,
+    /// Login clears the account as the base does and asks the device to sign in again; its answer,
     /// OnLoginResult, completes the relogin.
     /// </summary>
     public override void Relogin()
     {
-        base.Relogin();
         Login();
     }
 

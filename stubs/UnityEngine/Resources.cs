@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.Resources and TextAsset: Load reads the file of that path under
 // Assets/Resources/ (any extension): a .json file is a prefab, read into GameObjects; art (.png,
-// .wav) is a blank placeholder with the asset's name (a .wav clip
-// takes its length from its header); anything else is a TextAsset. Null if there is no such file.
+// .wav) is a blank placeholder with the asset's name (a .wav clip takes its length from its
+// header); anything else is a TextAsset. Null if there is no such file.
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
