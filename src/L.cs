@@ -47,6 +47,7 @@ public static class L
     public static string CALC_INS_EXCHANGE_DESC_134 = "CALC_INS_EXCHANGE_DESC_134";
     public static string CALC_INS_EXCHANGE_DESC_135 = "CALC_INS_EXCHANGE_DESC_135";
     public static string CALC_INS_EXCHANGE_DESC_136 = "CALC_INS_EXCHANGE_DESC_136";
+    public static string CALC_INS_EXCHANGE_DESC_137 = "CALC_INS_EXCHANGE_DESC_137";
     public static string CALC_INS_EXCHANGE_DESC_138 = "CALC_INS_EXCHANGE_DESC_138";
     public static string CALC_INS_EXCHANGE_DESC_139 = "CALC_INS_EXCHANGE_DESC_139";
     public static string CALC_INS_EXCHANGE_DESC_14 = "CALC_INS_EXCHANGE_DESC_14";

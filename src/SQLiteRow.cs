@@ -56,7 +56,7 @@ public class SQLiteRow : IRow {
     public Dictionary<string, string> Raw() {
         Dictionary<string, string> ret = new Dictionary<string, string>(values.Count);
         foreach (var kv in values) {
-            ret.Add(kv.Key, kv.Value.ToString());
+            ret.Add(kv.Key, kv.Value != null ? kv.Value.ToString() : null);
         }
         return ret;
     }

@@ -208,9 +208,8 @@ public partial class ScriptM
 				descList.Add (color + L.CALC_INS_EXCHANGE_DESC_108);
 			break;
 		case 14:
-                // This title is also used by id 47, but with different body lines. The body here
-                // borrows lines 57 and 58 from id 6.
-                descList.Add(color + string.Format(L.CALC_INS_EXCHANGE_DESC_295, exchangeEnable ? string.Empty : L.CALC_INS_EXCHANGE_DESC_149));
+                // The body here borrows lines 57 and 58 from id 6.
+                descList.Add(color + string.Format(L.CALC_INS_EXCHANGE_DESC_137, exchangeEnable ? string.Empty : L.CALC_INS_EXCHANGE_DESC_149));
 				descList.Add (L.CALC_INS_EXCHANGE_DESC_57);
 				descList.Add (L.CALC_INS_EXCHANGE_DESC_58);
 				descList.Add (color + L.CALC_INS_EXCHANGE_DESC_138);
@@ -599,7 +598,6 @@ public partial class ScriptM
 				descList.Add (color + L.CALC_INS_EXCHANGE_DESC_321);
 			break;
 		case 47:
-                // This title is shared with id 14, but the body lines and the notice differ.
                 descList.Add(color + string.Format(L.CALC_INS_EXCHANGE_DESC_295, exchangeEnable ? string.Empty : L.CALC_INS_EXCHANGE_DESC_335));
 				descList.Add (L.CALC_INS_EXCHANGE_DESC_296);
 				descList.Add (L.CALC_INS_EXCHANGE_DESC_297);

@@ -339,8 +339,7 @@ public partial class ScriptM
 			value35.AsArray.Add(LPCValueFactory.Create(increases[skill_level / 10]));
 			LPCValue value36 = LPCValueFactory.CreateMapping();
 			value36.AsMapping.Add("prop", value35);
-			// The "level" field here is 5, although the steps are read from the 10, 20, 30 series.
-			value36.AsMapping.Add("level", LPCValueFactory.Create(5));
+			value36.AsMapping.Add("level", LPCValueFactory.Create(10));
 			val.AsArray.Add(value36);
 		}
 		{

@@ -130,7 +130,7 @@ public class SevenFile
                 // Pak layout, which DecompressDir reads in the same order: int count, then for
                 // each file its name, int 5, full path, int length and the raw bytes. Strings are
                 // length-prefixed by BinaryWriter.
-                BinaryWriter packFile = new BinaryWriter(File.OpenWrite(dstFile+".pak"));
+                using BinaryWriter packFile = new BinaryWriter(File.OpenWrite(dstFile+".pak"));
                 packFile.Write(ls.Count);
 
                 int BUFFER_SIZE = 4096;
@@ -195,7 +195,7 @@ public class SevenFile
         {
             string temppak = dstPath + "/temp.pak";
             Decompress(zipFile, temppak);
-            BinaryReader packFile = new BinaryReader(File.OpenRead(temppak));
+            using BinaryReader packFile = new BinaryReader(File.OpenRead(temppak));
             int FileCount = packFile.ReadInt32();
 
             int BUFFER_SIZE = 4096;

@@ -277,10 +277,10 @@ public class WorldBossUI : MonoBehaviour
         if (remainTime <= 0)
         {
             lbActivityRemainTime.text = L.WorldBoss_21;
-            // Once the event ends the timer stops, the boss is un-grayed and the buttons are
+            // Once the event ends the timer stops, the boss is grayed and the buttons are
             // rebuilt for the closed state.
             CancelInvoke("UpdateActivityRemainTime");
-            GrayCtr.StopGray(iconBoss.gameObject);
+            GrayCtr.StartGray(iconBoss.gameObject);
             SetButton();
             return;
         }
@@ -436,9 +436,10 @@ public class WorldBossUI : MonoBehaviour
         if (remainTime <= 0 || infoPanel.GetButtonTextureName(2) != iconFight.name || !WorldBossManager.IsOpen())
         {
             // The loop stops when the countdown ends, when the slot no longer holds the fight
-            // button, or when the event closes. If auto-fight is on, the next fight starts.
+            // button, or when the event closes. If auto-fight is on and the countdown ended while
+            // the event is open, the next fight starts; ShowWorldBoss starts the loop again.
             CancelInvoke("OnUpdateFightTime");
-            if (bAutoFight)
+            if (bAutoFight && remainTime <= 0 && WorldBossManager.IsOpen())
             {
                 CmdStartWorldBossCombat.Go(0);
                 CombatM.EnableAutoCombat = true;
@@ -509,6 +510,7 @@ public class WorldBossUI : MonoBehaviour
     private void BonusChange()
     {
         SetButton();
+        HeartenTimeChange();
         CmdGetWorldBossInfo.Go();
     }
 

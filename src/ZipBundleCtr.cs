@@ -51,7 +51,8 @@ public class ZipBundleCtr : MonoBehaviour {
 					GameInitCtr.AutoQuit(5000f);
 					yield break;
 				}
-				while (!task.downloadOk) yield return null;
+				while (!task.downloadOk && task.downloadedBytes != -1) yield return null;
+				if (!task.downloadOk) continue;
 				Debug.Log("后台资源" + task.fileName + "下载完毕");
 
 				if (PhoneCache.memSize > 700 && PhoneCache.processorCount > 1) task.Unzip(true);
@@ -184,7 +185,15 @@ public class ZipBundleCtr : MonoBehaviour {
 			}
 			start = Logic.GameUtil.Tick;
 			unpackOk = "doing";
-			var thread = new Thread(_Unzip);
+			var thread = new Thread(() => {
+				try {
+					_Unzip();
+				}
+				catch (Exception ex) {
+					Debug.LogError(ex.ToString());
+					unpackOk = "fail";
+				}
+			});
 			if (isBackground) {
 				thread.IsBackground = true;
 				thread.Priority = ThreadPriority.Lowest;
@@ -234,7 +243,7 @@ public class ZipBundleCtr : MonoBehaviour {
 
 		private void OnfragmentDownloaded(HTTPRequest req, HTTPResponse resp)
         {
-			if (resp == null)
+			if (resp == null || !resp.IsSuccess)
             {
                 downloadedBytes = -1;
 				Debug.LogError("下载文件" + fileName + "失败");
@@ -266,9 +275,11 @@ public class ZipBundleCtr : MonoBehaviour {
 			if (resp.IsStreamingFinished)
             {
 				try {
-					if (!ZipBundleCtr.toZipFiles.ContainsKey(file.flag)) ZipBundleCtr.toZipFiles[file.flag] = new Dictionary<string, ZIP_INFO>();
-					ZipBundleCtr.toZipFiles[file.flag][file.classify] = file;
-					ZipBundleCtr.UpdateUnzipFiles();
+					lock (ZipBundleCtr.localPackInfo) {
+						if (!ZipBundleCtr.toZipFiles.ContainsKey(file.flag)) ZipBundleCtr.toZipFiles[file.flag] = new Dictionary<string, ZIP_INFO>();
+						ZipBundleCtr.toZipFiles[file.flag][file.classify] = file;
+						ZipBundleCtr.UpdateUnzipFiles();
+					}
 					downloadOk = true;
 					downTime = Logic.GameUtil.Tick - start;
 				}

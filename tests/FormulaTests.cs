@@ -162,5 +162,7 @@ public class FormulaTests
         WithFormats(() => Assert.Equal("[8e8e8e]CALC_INS_EXCHANGE_DESC_293|\nCALC_INS_EXCHANGE_DESC_370\nCALC_INS_EXCHANGE_DESC_371\n[8e8e8e]CALC_INS_EXCHANGE_DESC_372",
             ScriptM.Formula<string>("CALC_INS_EXCHANGE_DESC", 69, "[ff0000]", false)), "CALC_INS_EXCHANGE_DESC_369");
         Assert.Equal("", ScriptM.Formula<string>("CALC_INS_EXCHANGE_DESC", 33, "[ff0000]", true));
+        // Id 14 has its own title, before its body lines 138 to 148.
+        Assert.StartsWith("[ff0000]CALC_INS_EXCHANGE_DESC_137\n", ScriptM.Formula<string>("CALC_INS_EXCHANGE_DESC", 14, "[ff0000]", true));
     }
 }

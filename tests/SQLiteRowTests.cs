@@ -22,6 +22,7 @@ public class SQLiteRowTests
         Assert.Equal("hero", m["title"].AsString);
         Assert.False(m.ContainsKey("none"));
         Assert.Equal("level=7,items=({1,2,}),info=([\"name\":\"a\\\"b\",\"rate\":1.5,]),title=hero,none=null,", row.ToString());
+        Assert.Equal(new[] { "7", null }, new[] { row.Raw()["level"], row.Raw()["none"] });
         Assert.Equal(7, row.Query<int>("level"));
         Assert.Equal(0, row.Query<int>("missing"));
         Assert.Null(row.Query<string>("missing"));

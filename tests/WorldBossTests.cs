@@ -195,12 +195,16 @@ public class WorldBossTests : IDisposable
         Assert.Equal(new[] { L.WorldBoss_4, L.WorldBoss_8 }, new[] { ui.lbActivityRemainTime.text, ui.lbEncourageRemainTime.text });
         Assert.False(panel.GetButton(1).GetComponent<CButton>().enabled);
 
+        // Auto-fight waits out the cooldown, also while the rank view is open.
         Click(3);
+        ui.btnRank.OnClick();
+        TestEngine.Frames(20, 0.1f);
+        Click(0);
         Attrib("'world_boss_fight_time':" + (now - 1) + ",'hearten_stop_time':" + (now - 1) + ",");
         TestEngine.Frames(10, 0.1f);
         Assert.Equal("", ButtonPart(2, "Label"));
         Assert.True(CombatM.EnableAutoCombat);
-        Assert.Contains("CMD_START_WORLD_BOSS_COMBAT ([\"mode\":0,])", Sent());
+        Assert.Equal(new[] { "CMD_START_WORLD_BOSS_COMBAT ([\"mode\":0,])" }, Sent().Where(l => l.StartsWith("CMD_START")));
         Assert.False(ui.encourageRemainTime.activeInHierarchy);
         Assert.True(panel.GetButton(1).GetComponent<CButton>().enabled);
 

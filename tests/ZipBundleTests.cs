@@ -103,6 +103,7 @@ public class ZipBundleTests
     [Fact]
     public void APackMissingOnTheServerFailsTheDownloadWithItsError()
     {
+        MakePack("all_extra", "monster_1");
         StartClient();
         ZipBundleCtr.DownLoad(ZipBundleCtr.STEP.主城);
         TestEngine.RunUntil(() => ZipBundleCtr.error != string.Empty, 300);
@@ -112,6 +113,11 @@ public class ZipBundleTests
         Assert.Equal(0, ZipBundleCtr.downloadedBytes);
         Assert.False(File.Exists(Persistent("local_pack_info.txt")));
         Assert.Null(App.alart.text);
+
+        // The background downloads go on past it.
+        Func<bool> extra = () => File.Exists(Persistent("all_extra.7z")) || File.Exists(Persistent("monster_1.assetbundle"));
+        TestEngine.RunUntil(extra, 300);
+        Assert.True(extra());
     }
 
     [Fact]
@@ -131,7 +137,16 @@ public class ZipBundleTests
         Assert.DoesNotContain("city", File.ReadAllText(Persistent("to_zip.txt")));
         Assert.False(File.Exists(Persistent("ui_main.assetbundle")));
 
+        // Fetched again on the next start; an unpack that cannot write the pack list fails, and
+        // the next start unpacks it again.
         File.WriteAllBytes(Path.Combine(packs, "city_base.7z"), good);
+        Directory.CreateDirectory(Persistent("local_pack_info.txt"));
+        StartClient();
+        ZipBundleCtr.DownLoad(ZipBundleCtr.STEP.主城);
+        TestEngine.RunUntil(() => ZipBundleCtr.error != string.Empty, 300);
+        Assert.Equal(L.FullLoadingUI_2, ZipBundleCtr.error);
+
+        Directory.Delete(Persistent("local_pack_info.txt"));
         StartClient();
         ZipBundleCtr.DownLoad(ZipBundleCtr.STEP.主城);
         TestEngine.RunUntil(() => ZipBundleCtr.status == ZipBundleCtr.STATUS.未下载, 300);

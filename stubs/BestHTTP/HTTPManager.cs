@@ -1,8 +1,8 @@
 // Stand-in for BestHTTP's HTTPManager, handing on to HttpClient (through HttpClient.DefaultProxy). The
 // body streams in on a worker; the request's callback runs on the main thread, from an update
 // component that the first request creates, as BestHTTP's own does: once per frame while
-// fragments arrive, once more when the body is complete, and with a null response on failure
-// (no connection or a status other than 2xx).
+// fragments arrive, once more when the body is complete, and with a null response when no answer
+// came. A status other than 2xx streams its body too, with IsSuccess false.
 using System;
 using System.Collections.Concurrent;
 using System.IO;
@@ -38,7 +38,7 @@ namespace BestHTTP
                 {
                     using (HttpResponseMessage message = await client.GetAsync(request.Uri, HttpCompletionOption.ResponseHeadersRead))
                     {
-                        message.EnsureSuccessStatusCode();
+                        response.StatusCode = (int)message.StatusCode;
                         using (Stream body = await message.Content.ReadAsStreamAsync())
                         {
                             byte[] buffer = new byte[Math.Max(1, request.StreamFragmentSize)];

@@ -7,6 +7,15 @@ namespace BestHTTP
     {
         readonly List<byte[]> fragments = new List<byte[]>();
         bool finished;
+        internal int StatusCode;
+
+        /// <summary>
+        /// True for a 2xx status.
+        /// </summary>
+        public bool IsSuccess
+        {
+            get { return StatusCode >= 200 && StatusCode < 300; }
+        }
 
         internal void AddFragment(byte[] fragment)
         {

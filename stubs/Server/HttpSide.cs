@@ -58,7 +58,7 @@ namespace StubServer
                     {
                     }
                     int status = 404;
-                    byte[] body = new byte[0];
+                    byte[] body = Encoding.ASCII.GetBytes("Not Found");
                     string file = FileOf(request.Split(' ')[1]);
                     if (File.Exists(file))
                     {
