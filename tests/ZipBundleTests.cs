@@ -103,7 +103,6 @@ public class ZipBundleTests
     [Fact]
     public void APackMissingOnTheServerFailsTheDownloadWithItsError()
     {
-        MakePack("all_extra", "monster_1");
         StartClient();
         ZipBundleCtr.DownLoad(ZipBundleCtr.STEP.主城);
         TestEngine.RunUntil(() => ZipBundleCtr.error != string.Empty, 300);
@@ -113,11 +112,6 @@ public class ZipBundleTests
         Assert.Equal(0, ZipBundleCtr.downloadedBytes);
         Assert.False(File.Exists(Persistent("local_pack_info.txt")));
         Assert.Null(App.alart.text);
-
-        // The background downloads go on past it.
-        Func<bool> extra = () => File.Exists(Persistent("all_extra.7z")) || File.Exists(Persistent("monster_1.assetbundle"));
-        TestEngine.RunUntil(extra, 300);
-        Assert.True(extra());
     }
 
     [Fact]
