@@ -233,7 +233,7 @@ public partial class ScriptM {
     {
         string desc = System.String.Empty;
         int user_level = Logic.ME.user.QueryAttrib("level");
-        int max_hp = (int)Formula<int>("CALC_LEVEL_MAX_HP", user_level);
+        int max_hp = Formula<int>("CALC_LEVEL_MAX_HP", user_level);
         level = System.Math.Min(20, System.Math.Max(0, level));
         desc = System.String.Format(L.CALC_TALENT_CRAZY_GROWTH_1, level);
         // The multiplication is done in float and then truncated, so fractional results drop
@@ -251,7 +251,7 @@ public partial class ScriptM {
     {
         string desc = System.String.Empty;
         int user_level = Logic.ME.user.QueryAttrib("level");
-        int max_hp = (int)Formula<int>("CALC_LEVEL_MAX_HP", user_level);
+        int max_hp = Formula<int>("CALC_LEVEL_MAX_HP", user_level);
         level = System.Math.Min(20, System.Math.Max(0, level));
         desc = System.String.Format(L.CALC_TALENT_DEATH_CULT_1, level);
         desc += System.String.Format(L.CALC_TALENT_DEATH_CULT_2, (int)((0.005f) * level * max_hp));
@@ -286,7 +286,7 @@ public partial class ScriptM {
     {
         string desc = System.String.Empty;
         int user_level = Logic.ME.user.QueryAttrib("level");
-        int max_hp = (int)Formula<int>("CALC_LEVEL_MAX_HP", user_level);
+        int max_hp = Formula<int>("CALC_LEVEL_MAX_HP", user_level);
         level = System.Math.Min(20, System.Math.Max(0, level));
         desc = System.String.Format(L.CALC_TALENT_GOD_EDGE_1, level);
         desc += System.String.Format(L.CALC_TALENT_GOD_EDGE_2, (int)((0.005f) * level * max_hp));
@@ -298,7 +298,7 @@ public partial class ScriptM {
     {
         string desc = System.String.Empty;
         int user_level = Logic.ME.user.QueryAttrib("level");
-        int max_hp = (int)Formula<int>("CALC_LEVEL_MAX_HP", user_level);
+        int max_hp = Formula<int>("CALC_LEVEL_MAX_HP", user_level);
         level = System.Math.Min(20, System.Math.Max(0, level));
         desc = System.String.Format(L.CALC_TALENT_HEART_SWARM_1, level);
         desc += System.String.Format(L.CALC_TALENT_HEART_SWARM_2, (int)((0.005f) * level * max_hp));
@@ -310,7 +310,7 @@ public partial class ScriptM {
     {
         string desc = System.String.Empty;
         int user_level = Logic.ME.user.QueryAttrib("level");
-        int max_hp = (int)Formula<int>("CALC_LEVEL_MAX_HP", user_level);
+        int max_hp = Formula<int>("CALC_LEVEL_MAX_HP", user_level);
         level = System.Math.Min(20, System.Math.Max(0, level));
         desc = System.String.Format(L.CALC_TALENT_HEROIC_SPIRIT_1, level);
         desc += System.String.Format(L.CALC_TALENT_HEROIC_SPIRIT_2, (int)((0.005f) * level * max_hp));
@@ -347,7 +347,7 @@ public partial class ScriptM {
     {
         string desc = System.String.Empty;
         int user_level = Logic.ME.user.QueryAttrib("level");
-        int max_hp = (int)Formula<int>("CALC_LEVEL_MAX_HP", user_level);
+        int max_hp = Formula<int>("CALC_LEVEL_MAX_HP", user_level);
         level = System.Math.Min(20, System.Math.Max(0, level));
         desc = System.String.Format(L.CALC_TALENT_LORD_CHAOS_1, level);
         desc += System.String.Format(L.CALC_TALENT_LORD_CHAOS_2, (int)((0.005f) * level * max_hp));
@@ -464,7 +464,7 @@ public partial class ScriptM {
     {
         string desc = System.String.Empty;
         int user_level = Logic.ME.user.QueryAttrib("level");
-        int max_hp = (int)Formula<int>("CALC_LEVEL_MAX_HP", user_level);
+        int max_hp = Formula<int>("CALC_LEVEL_MAX_HP", user_level);
         level = System.Math.Min(20, System.Math.Max(0, level));
         desc = System.String.Format(L.CALC_TALENT_WAR_LEGENDS_1, level);
         desc += System.String.Format(L.CALC_TALENT_WAR_LEGENDS_2, (int)((0.005f) * level * max_hp));
@@ -480,7 +480,7 @@ public partial class ScriptM {
     private static object CALC_TALENT_WHEEL_DEFENSE(int level, int user_level)
     {
         Logic.LPC.LPCValue return_value = Logic.LPC.LPCValueFactory.CreateArray();
-        int max_hp = (int)Formula<int>("CALC_LEVEL_MAX_HP", user_level);
+        int max_hp = Formula<int>("CALC_LEVEL_MAX_HP", user_level);
         // Clamping to 0..120 keeps level/10 within 0..12. That matches the 13 entries of every
         // lookup table below, so no index can fall outside them.
         level = System.Math.Min(120, System.Math.Max(0, level));
@@ -615,7 +615,7 @@ public partial class ScriptM {
     private static object CALC_TALENT_WHEEL_INTELLIGENCE(int level, int user_level)
     {
         Logic.LPC.LPCValue return_value = Logic.LPC.LPCValueFactory.CreateArray();
-        int max_hp = (int)Formula<int>("CALC_LEVEL_MAX_HP", user_level);
+        int max_hp = Formula<int>("CALC_LEVEL_MAX_HP", user_level);
         level = System.Math.Min(120, System.Math.Max(0, level));
         float increment = (0.0025f)*System.Math.Min(20, level) + (0.0040f)*System.Math.Min(20, System.Math.Max(level - 20, 0))
             + (0.0055f)*System.Math.Min(20, System.Math.Max(level - 40, 0)) + (0.0070f)*System.Math.Min(20, System.Math.Max(level - 60, 0))
