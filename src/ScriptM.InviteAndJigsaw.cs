@@ -167,8 +167,8 @@ public partial class ScriptM {
       }
       // Only the grid sizes listed below have their own price. Any other count, such as 0 or 49,
       // gets the 144 price, so a new grid size needs its own case to avoid being priced as 144.
-      int num = Logic.JigsawM.GetJigsawChipNum(suitID);
-      switch (num) {
+      int chip_num = Logic.JigsawM.GetJigsawChipNum(suitID);
+      switch (chip_num) {
         case 9:   return COST.JIGSAW_PICK_GEM_COST_9;
         case 16:  return COST.JIGSAW_PICK_GEM_COST_16;
         case 25:  return COST.JIGSAW_PICK_GEM_COST_25;
@@ -188,8 +188,8 @@ public partial class ScriptM {
   	/// </summary>
   	static private object CALC_JIGSAW_PICK_MONEY_COST(int times, int suitID, int own) {
       if (times == 0) return 0;
-      int num = Logic.JigsawM.GetJigsawChipNum(suitID);
-      switch (num) {
+      int chip_num = Logic.JigsawM.GetJigsawChipNum(suitID);
+      switch (chip_num) {
         case 9:   return COST.JIGSAW_PICK_MONEY_COST_9;
         case 16:  return COST.JIGSAW_PICK_MONEY_COST_16;
         case 25:  return COST.JIGSAW_PICK_MONEY_COST_25;
