@@ -28,8 +28,8 @@ public partial class ScriptM
 
             // The cast truncates toward zero. With 1000 max health at rank 45, 0.315*1000 gives
             // 315.
-            int num        = (int)(inc*user_max_hp);
-            string content = string.Format(L.CALC_TALENT_WHEEL_LIFE_1,num);
+            int add_num    = (int)(inc*user_max_hp);
+            string content = string.Format(L.CALC_TALENT_WHEEL_LIFE_1,add_num);
             string title   = L.CALC_TALENT_WHEEL_LIFE_2;
             var v          = LPCValueFactory.CreateMapping();
             // The first tip is always present, keyed at level 0, even at rank 0.
@@ -171,8 +171,8 @@ public partial class ScriptM
                 +0.017f*Math.Min(20,Math.Max(level-80,0))
                 +0.02f*Math.Min(20,Math.Max(level-100,0));
 
-            int num        = (int)(inc*user_max_hp);
-            string content = string.Format(L.CALC_TALENT_WHEEL_MAGIC_1,num);
+            int add_num    = (int)(inc*user_max_hp);
+            string content = string.Format(L.CALC_TALENT_WHEEL_MAGIC_1,add_num);
             string title   = L.CALC_TALENT_WHEEL_MAGIC_2;
             var v          = LPCValueFactory.CreateMapping();
             v.AsMapping.Add("level",LPCValueFactory.Create(0));
@@ -297,8 +297,8 @@ public partial class ScriptM
                 +0.0085f*Math.Min(20,Math.Max(level-80,0))
                 +0.01f*Math.Min(20,Math.Max(level-100,0));
 
-            int num        = (int)(inc*user_max_hp);
-            string content = string.Format(L.CALC_TALENT_WHEEL_MAGIC_RESISTANCE_1,num);
+            int add_num    = (int)(inc*user_max_hp);
+            string content = string.Format(L.CALC_TALENT_WHEEL_MAGIC_RESISTANCE_1,add_num);
             string title   = L.CALC_TALENT_WHEEL_MAGIC_RESISTANCE_2;
             var v          = LPCValueFactory.CreateMapping();
             v.AsMapping.Add("level",LPCValueFactory.Create(0));
@@ -421,8 +421,8 @@ public partial class ScriptM
                 +0.0085f*Math.Min(20,Math.Max(level-80,0))
                 +0.01f*Math.Min(20,Math.Max(level-100,0));
 
-            int num        = (int)(inc*user_max_hp);
-            string content = string.Format(L.CALC_TALENT_WHEEL_POWER_1,num);
+            int add_num    = (int)(inc*user_max_hp);
+            string content = string.Format(L.CALC_TALENT_WHEEL_POWER_1,add_num);
             string title   = L.CALC_TALENT_WHEEL_POWER_2;
             var v          = LPCValueFactory.CreateMapping();
             v.AsMapping.Add("level",LPCValueFactory.Create(0));
@@ -545,8 +545,8 @@ public partial class ScriptM
                 +0.0085f*Math.Min(20,Math.Max(level-80,0))
                 +0.01f*Math.Min(20,Math.Max(level-100,0));
 
-            int num        = (int)(inc*user_max_hp);
-            string content = string.Format(L.CALC_TALENT_WHEEL_SPEED_1,num);
+            int add_num    = (int)(inc*user_max_hp);
+            string content = string.Format(L.CALC_TALENT_WHEEL_SPEED_1,add_num);
             string title   = L.CALC_TALENT_WHEEL_SPEED_2;
             var v          = LPCValueFactory.CreateMapping();
             v.AsMapping.Add("level",LPCValueFactory.Create(0));
