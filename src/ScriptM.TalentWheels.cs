@@ -80,12 +80,12 @@ public partial class ScriptM
             }
             // This is the next target rank for the v2 goal, taken from the tens digit. For
             // example, rank 55 gives index 5 and target 70.
-            int target_hp = (new int[]{30,30,30,40,50,70,70,80,90,100,110,120,120})[level/10];
+            int target_level = (new int[]{30,30,30,40,50,70,70,80,90,100,110,120,120})[level/10];
 
             content       = L.CALC_TALENT_WHEEL_LIFE_9;
             title         = L.CALC_TALENT_WHEEL_LIFE_10;
             var v2        = LPCValueFactory.CreateMapping();
-            v2.AsMapping.Add("level",LPCValueFactory.Create(target_hp));
+            v2.AsMapping.Add("level",LPCValueFactory.Create(target_level));
             v2.AsMapping.Add("content",LPCValueFactory.Create(content));
             v2.AsMapping.Add("title",LPCValueFactory.Create(title));
 
@@ -125,13 +125,13 @@ public partial class ScriptM
                 // This case holds when the target lies strictly between the next ten and the
                 // milestone. For this branch that happens only at ranks 0..19, where the target is
                 // 30.
-                if(target_hp>next_next && target_hp<next)
+                if(target_level>next_next && target_level<next)
                 {
                     ret.AsArray.Add(v3);
                     ret.AsArray.Add(v2);
                     ret.AsArray.Add(v4);
                 }
-                else if(  target_hp>next 
+                else if(  target_level>next 
                        && next_next ==next)
                 {
                     ret.AsArray.Add(v3);
@@ -217,12 +217,12 @@ public partial class ScriptM
             }
             // Index 7 jumps straight to 90. At ranks 70..79 the next ten is 80, which equals the
             // milestone.
-            int target_hp = (new int[]{30,30,30,40,50,60,70,90,90,100,110,120,120})[level/10];
+            int target_level = (new int[]{30,30,30,40,50,60,70,90,90,100,110,120,120})[level/10];
 
             content       = L.CALC_TALENT_WHEEL_MAGIC_9;
             title         = L.CALC_TALENT_WHEEL_MAGIC_10;
             var v2        = LPCValueFactory.CreateMapping();
-            v2.AsMapping.Add("level",LPCValueFactory.Create(target_hp));
+            v2.AsMapping.Add("level",LPCValueFactory.Create(target_level));
             v2.AsMapping.Add("content",LPCValueFactory.Create(content));
             v2.AsMapping.Add("title",LPCValueFactory.Create(title));
 
@@ -252,13 +252,13 @@ public partial class ScriptM
             // the order is v3, v4, v2. Ranks 0..19 give v3, v2 (30), v4 (80).
             if(level<next)
             {
-                if(target_hp>next_next && target_hp<next)
+                if(target_level>next_next && target_level<next)
                 {
                     ret.AsArray.Add(v3);
                     ret.AsArray.Add(v2);
                     ret.AsArray.Add(v4);
                 }
-                else if(  target_hp>next 
+                else if(  target_level>next 
                        && next_next ==next)
                 {
                     ret.AsArray.Add(v3);
@@ -342,12 +342,12 @@ public partial class ScriptM
             }
             // Index 4 already points to 60. At ranks 40..49 the next ten equals the milestone (50)
             // and the target exceeds it, so the order is v3, v4, v2.
-            int target_hp = (new int[]{30,30,30,40,60,60,70,80,90,100,110,120,120})[level/10];
+            int target_level = (new int[]{30,30,30,40,60,60,70,80,90,100,110,120,120})[level/10];
 
             content       = L.CALC_TALENT_WHEEL_MAGIC_RESISTANCE_9;
             title         = L.CALC_TALENT_WHEEL_MAGIC_RESISTANCE_10;
             var v2        = LPCValueFactory.CreateMapping();
-            v2.AsMapping.Add("level",LPCValueFactory.Create(target_hp));
+            v2.AsMapping.Add("level",LPCValueFactory.Create(target_level));
             v2.AsMapping.Add("content",LPCValueFactory.Create(content));
             v2.AsMapping.Add("title",LPCValueFactory.Create(title));
 
@@ -376,13 +376,13 @@ public partial class ScriptM
             // Ranks at or above 50 skip v4, since the milestone tip is already in the list.
             if(level<next)
             {
-                if(target_hp>next_next && target_hp<next)
+                if(target_level>next_next && target_level<next)
                 {
                     ret.AsArray.Add(v3);
                     ret.AsArray.Add(v2);
                     ret.AsArray.Add(v4);
                 }
-                else if(  target_hp>next 
+                else if(  target_level>next 
                        && next_next ==next)
                 {
                     ret.AsArray.Add(v3);
@@ -466,12 +466,12 @@ public partial class ScriptM
             }
             // Index 3 points to 50. At ranks 30..39 the next ten equals the milestone (40) and the
             // target exceeds it, so the order is v3, v4, v2.
-            int target_hp = (new int[]{30,30,30,50,50,60,70,80,90,100,110,120,120})[level/10];
+            int target_level = (new int[]{30,30,30,50,50,60,70,80,90,100,110,120,120})[level/10];
 
             content       = L.CALC_TALENT_WHEEL_POWER_9;
             title         = L.CALC_TALENT_WHEEL_POWER_10;
             var v2        = LPCValueFactory.CreateMapping();
-            v2.AsMapping.Add("level",LPCValueFactory.Create(target_hp));
+            v2.AsMapping.Add("level",LPCValueFactory.Create(target_level));
             v2.AsMapping.Add("content",LPCValueFactory.Create(content));
             v2.AsMapping.Add("title",LPCValueFactory.Create(title));
 
@@ -501,13 +501,13 @@ public partial class ScriptM
             // v4.
             if(level<next)
             {
-                if(target_hp>next_next && target_hp<next)
+                if(target_level>next_next && target_level<next)
                 {
                     ret.AsArray.Add(v3);
                     ret.AsArray.Add(v2);
                     ret.AsArray.Add(v4);
                 }
-                else if(  target_hp>next 
+                else if(  target_level>next 
                        && next_next ==next)
                 {
                     ret.AsArray.Add(v3);
@@ -590,12 +590,12 @@ public partial class ScriptM
             }
             // Index 7 jumps to 90, so at ranks 70..79 the target equals the milestone rather than
             // exceeding it, and the default order applies.
-            int target_hp = (new int[]{30,30,30,40,50,60,70,90,90,100,110,120,120})[level/10];
+            int target_level = (new int[]{30,30,30,40,50,60,70,90,90,100,110,120,120})[level/10];
 
             content       = L.CALC_TALENT_WHEEL_SPEED_9;
             title         = L.CALC_TALENT_WHEEL_SPEED_10;
             var v2        = LPCValueFactory.CreateMapping();
-            v2.AsMapping.Add("level",LPCValueFactory.Create(target_hp));
+            v2.AsMapping.Add("level",LPCValueFactory.Create(target_level));
             v2.AsMapping.Add("content",LPCValueFactory.Create(content));
             v2.AsMapping.Add("title",LPCValueFactory.Create(title));
 
@@ -625,13 +625,13 @@ public partial class ScriptM
             // stays v2, v3, v4, with all three at level 90.
             if(level<next)
             {
-                if(target_hp>next_next && target_hp<next)
+                if(target_level>next_next && target_level<next)
                 {
                     ret.AsArray.Add(v3);
                     ret.AsArray.Add(v2);
                     ret.AsArray.Add(v4);
                 }
-                else if(  target_hp>next 
+                else if(  target_level>next 
                        && next_next ==next)
                 {
                     ret.AsArray.Add(v3);
