@@ -11,49 +11,49 @@ public partial class ScriptM {
         Logic.LPC.LPCArray prop_list_arr = prop_list.AsArray;
 
         // 属性加成1
-        Logic.LPC.LPCValue prop_ent4 = Logic.LPC.LPCValueFactory.CreateArray();
-        Logic.LPC.LPCValue prop_ent5 = Logic.LPC.LPCValueFactory.CreateMapping();
-        prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create(3));
+        Logic.LPC.LPCValue stage_prop = Logic.LPC.LPCValueFactory.CreateArray();
+        Logic.LPC.LPCValue stage = Logic.LPC.LPCValueFactory.CreateMapping();
+        stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(3));
         // The value slot holds "?" instead of a number until the stage is reached, so the list can
         // show locked stages. At skill_level 8 this entry is 8*80 = 640.
         if (skill_level > 0)
-            prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create(skill_level * 80));
+            stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(skill_level * 80));
         else
-            prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create("?"));
-        prop_ent5.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(1));
-        prop_ent5.AsMapping.Add("prop", prop_ent4);
-        prop_list_arr.Add(prop_ent5);
+            stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create("?"));
+        stage.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(1));
+        stage.AsMapping.Add("prop", stage_prop);
+        prop_list_arr.Add(stage);
 
         // 属性加成2
-        prop_ent4 = Logic.LPC.LPCValueFactory.CreateArray();
-        prop_ent5 = Logic.LPC.LPCValueFactory.CreateMapping();
-        prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create(13));
+        stage_prop = Logic.LPC.LPCValueFactory.CreateArray();
+        stage = Logic.LPC.LPCValueFactory.CreateMapping();
+        stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(13));
         // This stage scales only with levels above 5. At skill_level 8 it is (8-5)*30 = 90. At 5
         // or below it shows "?".
         if (skill_level > 5)
-            prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create((skill_level - 5)*30));
+            stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create((skill_level - 5)*30));
         else
-            prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create("?"));
-        prop_ent5.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(6));
-        prop_ent5.AsMapping.Add("prop", prop_ent4);
-        prop_list_arr.Add(prop_ent5);
+            stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create("?"));
+        stage.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(6));
+        stage.AsMapping.Add("prop", stage_prop);
+        prop_list_arr.Add(stage);
 
         // 属性加成3
-        Logic.LPC.LPCValue prop_ent = Logic.LPC.LPCValueFactory.CreateArray();
-        Logic.LPC.LPCValue prop_ent3 = Logic.LPC.LPCValueFactory.CreateMapping();
+        Logic.LPC.LPCValue fixed_prop = Logic.LPC.LPCValueFactory.CreateArray();
+        Logic.LPC.LPCValue fixed_stage = Logic.LPC.LPCValueFactory.CreateMapping();
         // The fixed-value stages (levels 10, 15, 20, 25, 30) carry five fixed numbers and no "?"
         // slot. Only the last number differs between them: 1 to 5.
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(4693));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(200));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(22338));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(1));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(1));
-        prop_ent3.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(10));
-        prop_ent3.AsMapping.Add("prop", prop_ent);
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(4693));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(200));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(22338));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(1));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(1));
+        fixed_stage.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(10));
+        fixed_stage.AsMapping.Add("prop", fixed_prop);
         // A fixed stage is held in pending_prop rather than added at once. Where it lands depends
         // on skill_level. When skill_level is at most 10, it goes in before the level-11 stage.
         // When skill_level is 11 to 14, it is added after the level-11 stage instead.
-        pending_prop = prop_ent3;
+        pending_prop = fixed_stage;
         // The braceless if has the nested if as its only body, so the comment line between them
         // does not change which statement is controlled.
         if (skill_level < 11)
@@ -64,16 +64,16 @@ public partial class ScriptM {
             }
 
         // 属性加成4
-        prop_ent4 = Logic.LPC.LPCValueFactory.CreateArray();
-        prop_ent5 = Logic.LPC.LPCValueFactory.CreateMapping();
-        prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create(26));
+        stage_prop = Logic.LPC.LPCValueFactory.CreateArray();
+        stage = Logic.LPC.LPCValueFactory.CreateMapping();
+        stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(26));
         if (skill_level > 10)
-            prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create((skill_level - 10)*60));
+            stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create((skill_level - 10)*60));
         else
-            prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create("?"));
-        prop_ent5.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(11));
-        prop_ent5.AsMapping.Add("prop", prop_ent4);
-        prop_list_arr.Add(prop_ent5);
+            stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create("?"));
+        stage.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(11));
+        stage.AsMapping.Add("prop", stage_prop);
+        prop_list_arr.Add(stage);
         // A pending fixed stage is flushed here only while skill_level is below the next fixed
         // stage's level. This check must come before pending_prop is reassigned below.
         if (skill_level < 15)
@@ -84,17 +84,17 @@ public partial class ScriptM {
             }
 
         // 属性加成5
-        prop_ent = Logic.LPC.LPCValueFactory.CreateArray();
-        prop_ent3 = Logic.LPC.LPCValueFactory.CreateMapping();
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(4693));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(200));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(22338));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(1));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(2));
-        prop_ent3.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(15));
-        prop_ent3.AsMapping.Add("prop", prop_ent);
+        fixed_prop = Logic.LPC.LPCValueFactory.CreateArray();
+        fixed_stage = Logic.LPC.LPCValueFactory.CreateMapping();
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(4693));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(200));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(22338));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(1));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(2));
+        fixed_stage.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(15));
+        fixed_stage.AsMapping.Add("prop", fixed_prop);
         // Reassigning pending_prop here replaces whatever the previous block left in it.
-        pending_prop = prop_ent3;
+        pending_prop = fixed_stage;
         if (skill_level < 16)
             // 天赋不超过15级的情况
             if (pending_prop != null) {
@@ -103,16 +103,16 @@ public partial class ScriptM {
             }
 
         // 属性加成6
-        prop_ent4 = Logic.LPC.LPCValueFactory.CreateArray();
-        prop_ent5 = Logic.LPC.LPCValueFactory.CreateMapping();
-        prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create(2996));
+        stage_prop = Logic.LPC.LPCValueFactory.CreateArray();
+        stage = Logic.LPC.LPCValueFactory.CreateMapping();
+        stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(2996));
         if (skill_level > 15)
-            prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create((skill_level - 15)*20));
+            stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create((skill_level - 15)*20));
         else
-            prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create("?"));
-        prop_ent5.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(16));
-        prop_ent5.AsMapping.Add("prop", prop_ent4);
-        prop_list_arr.Add(prop_ent5);
+            stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create("?"));
+        stage.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(16));
+        stage.AsMapping.Add("prop", stage_prop);
+        prop_list_arr.Add(stage);
         if (skill_level < 20)
             // 天赋不超过19级的情况
             if (pending_prop != null) {
@@ -121,16 +121,16 @@ public partial class ScriptM {
             }
 
         // 属性加成7
-        prop_ent = Logic.LPC.LPCValueFactory.CreateArray();
-        prop_ent3 = Logic.LPC.LPCValueFactory.CreateMapping();
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(4693));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(200));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(22338));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(1));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(3));
-        prop_ent3.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(20));
-        prop_ent3.AsMapping.Add("prop", prop_ent);
-        pending_prop = prop_ent3;
+        fixed_prop = Logic.LPC.LPCValueFactory.CreateArray();
+        fixed_stage = Logic.LPC.LPCValueFactory.CreateMapping();
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(4693));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(200));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(22338));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(1));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(3));
+        fixed_stage.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(20));
+        fixed_stage.AsMapping.Add("prop", fixed_prop);
+        pending_prop = fixed_stage;
         if (skill_level < 21)
             // 天赋不超过20级的情况
             if (pending_prop != null) {
@@ -139,16 +139,16 @@ public partial class ScriptM {
             }
 
         // 属性加成8
-        prop_ent4 = Logic.LPC.LPCValueFactory.CreateArray();
-        prop_ent5 = Logic.LPC.LPCValueFactory.CreateMapping();
-        prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create(2981));
+        stage_prop = Logic.LPC.LPCValueFactory.CreateArray();
+        stage = Logic.LPC.LPCValueFactory.CreateMapping();
+        stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(2981));
         if (skill_level > 20)
-            prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create((skill_level - 20)*20));
+            stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create((skill_level - 20)*20));
         else
-            prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create("?"));
-        prop_ent5.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(21));
-        prop_ent5.AsMapping.Add("prop", prop_ent4);
-        prop_list_arr.Add(prop_ent5);
+            stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create("?"));
+        stage.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(21));
+        stage.AsMapping.Add("prop", stage_prop);
+        prop_list_arr.Add(stage);
         if (skill_level < 25)
             // 天赋不超过24级的情况
             if (pending_prop != null) {
@@ -157,16 +157,16 @@ public partial class ScriptM {
             }
 
         // 属性加成9
-        prop_ent = Logic.LPC.LPCValueFactory.CreateArray();
-        prop_ent3 = Logic.LPC.LPCValueFactory.CreateMapping();
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(4693));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(200));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(22338));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(1));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(4));
-        prop_ent3.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(25));
-        prop_ent3.AsMapping.Add("prop", prop_ent);
-        pending_prop = prop_ent3;
+        fixed_prop = Logic.LPC.LPCValueFactory.CreateArray();
+        fixed_stage = Logic.LPC.LPCValueFactory.CreateMapping();
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(4693));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(200));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(22338));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(1));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(4));
+        fixed_stage.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(25));
+        fixed_stage.AsMapping.Add("prop", fixed_prop);
+        pending_prop = fixed_stage;
         if (skill_level < 26)
             // 天赋不超过25级的情况
             if (pending_prop != null) {
@@ -175,16 +175,16 @@ public partial class ScriptM {
             }
 
         // 属性加成10
-        prop_ent4 = Logic.LPC.LPCValueFactory.CreateArray();
-        prop_ent5 = Logic.LPC.LPCValueFactory.CreateMapping();
-        prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create(2787));
+        stage_prop = Logic.LPC.LPCValueFactory.CreateArray();
+        stage = Logic.LPC.LPCValueFactory.CreateMapping();
+        stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(2787));
         if (skill_level > 25)
-            prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create((skill_level - 25)*60));
+            stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create((skill_level - 25)*60));
         else
-            prop_ent4.AsArray.Add(Logic.LPC.LPCValueFactory.Create("?"));
-        prop_ent5.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(26));
-        prop_ent5.AsMapping.Add("prop", prop_ent4);
-        prop_list_arr.Add(prop_ent5);
+            stage_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create("?"));
+        stage.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(26));
+        stage.AsMapping.Add("prop", stage_prop);
+        prop_list_arr.Add(stage);
         if (skill_level < 30)
             // 天赋不超过29级的情况
             if (pending_prop != null) {
@@ -193,18 +193,18 @@ public partial class ScriptM {
             }
 
         // 属性加成11
-        prop_ent = Logic.LPC.LPCValueFactory.CreateArray();
-        prop_ent3 = Logic.LPC.LPCValueFactory.CreateMapping();
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(4693));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(200));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(22338));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(1));
-        prop_ent.AsArray.Add(Logic.LPC.LPCValueFactory.Create(5));
-        prop_ent3.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(30));
-        prop_ent3.AsMapping.Add("prop", prop_ent);
+        fixed_prop = Logic.LPC.LPCValueFactory.CreateArray();
+        fixed_stage = Logic.LPC.LPCValueFactory.CreateMapping();
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(4693));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(200));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(22338));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(1));
+        fixed_prop.AsArray.Add(Logic.LPC.LPCValueFactory.Create(5));
+        fixed_stage.AsMapping.Add("level", Logic.LPC.LPCValueFactory.Create(30));
+        fixed_stage.AsMapping.Add("prop", fixed_prop);
         // The level-30 stage is always added directly and is always the last entry, whatever
         // skill_level is.
-        prop_list_arr.Add(prop_ent3);
+        prop_list_arr.Add(fixed_stage);
         return prop_list;
     }
 
