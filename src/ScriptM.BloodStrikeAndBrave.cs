@@ -22,7 +22,7 @@ public partial class ScriptM
 		
 		// nearest_difference holds the lowest upcoming step level among the tracked bonuses; it
 		// starts at int.MaxValue so the first qualifying level always replaces it, and it is
-		// compared against 0x7fffffff near the end to tell whether any was found.
+		// compared against int.MaxValue near the end to tell whether any was found.
 		int nearest_difference = int.MaxValue;
 		// Holds the levels whose records get appended after the current ones; it is sorted before
 		// output, so records come out in ascending level order.
@@ -363,7 +363,7 @@ public partial class ScriptM
 		
 		// Adds the one nearest upcoming level picked across the series that compete for
 		// nearest_difference; int.MaxValue means none qualified.
-		if (nearest_difference != 0x7fffffff)
+		if (nearest_difference != int.MaxValue)
 		{
 			list.Add(nearest_difference);
 		}
@@ -680,7 +680,7 @@ public partial class ScriptM
 		}
 		// Same merge as the other method: the single nearest competing level is added, then all
 		// levels are sorted.
-		if (nearest_difference != 0x7fffffff)
+		if (nearest_difference != int.MaxValue)
 		{
 			list.Add(nearest_difference);
 		}
