@@ -45,14 +45,14 @@ public partial class ScriptM
 		// 斬撃の威力上昇 1.0	Lv. 1,  6, 11, 16, 21, 26, 
 		if (increases[(skill_level + 4) / 5] > 0)
 		{
-			LPCValue lv1_5 = LPCValueFactory.CreateArray();
-			lv1_5.AsArray.Add(LPCValueFactory.Create(25));
-			lv1_5.AsArray.Add(LPCValueFactory.Create(increases[(skill_level + 4) / 5]));
+			LPCValue prop = LPCValueFactory.CreateArray();
+			prop.AsArray.Add(LPCValueFactory.Create(25));
+			prop.AsArray.Add(LPCValueFactory.Create(increases[(skill_level + 4) / 5]));
 			
-			LPCValue increases2 = LPCValueFactory.CreateMapping();
-			increases2.AsMapping.Add("prop", lv1_5);
-			increases2.AsMapping.Add("level", LPCValueFactory.Create(1));
-			val.AsArray.Add(increases2);
+			LPCValue entry = LPCValueFactory.CreateMapping();
+			entry.AsMapping.Add("prop", prop);
+			entry.AsMapping.Add("level", LPCValueFactory.Create(1));
+			val.AsArray.Add(entry);
 		}
 		{
 			// Next unlock level of this series: for skill_level 6, (6+4)/5 = 2, so 1 + 10 = 11;
@@ -84,11 +84,11 @@ public partial class ScriptM
 		// level 0 or 1 gives 0, which skips the record.
 		if (increases[(skill_level + 18) / 20] > 0)
 		{
-			LPCValue host = LPCValueFactory.CreateArray();
-			host.AsArray.Add(LPCValueFactory.Create(2980));
-			host.AsArray.Add(LPCValueFactory.Create(increases[(skill_level + 18) / 20]));
+			LPCValue prop = LPCValueFactory.CreateArray();
+			prop.AsArray.Add(LPCValueFactory.Create(2980));
+			prop.AsArray.Add(LPCValueFactory.Create(increases[(skill_level + 18) / 20]));
 			LPCValue value4 = LPCValueFactory.CreateMapping();
-			value4.AsMapping.Add("prop", host);
+			value4.AsMapping.Add("prop", prop);
 			
 			value4.AsMapping.Add("level", LPCValueFactory.Create(2));
 			val.AsArray.Add(value4);
@@ -399,14 +399,14 @@ public partial class ScriptM
 		// ${id}の威力上昇 1.0	Lv. 1,  6, 11, 16, 21
 		if (increases[(skill_level + 4) / 5] > 0)
 		{
-			LPCValue host = LPCValueFactory.CreateArray();
-			host.AsArray.Add(LPCValueFactory.Create(4695));
-			host.AsArray.Add(LPCValueFactory.Create(increases[(skill_level + 4) / 5]));
+			LPCValue prop = LPCValueFactory.CreateArray();
+			prop.AsArray.Add(LPCValueFactory.Create(4695));
+			prop.AsArray.Add(LPCValueFactory.Create(increases[(skill_level + 4) / 5]));
 			// The three-value form adds a third id after the amount; 20859 and 20860 distinguish
 			// the two variants of the same effect id.
-			host.AsArray.Add(LPCValueFactory.Create(20859));
+			prop.AsArray.Add(LPCValueFactory.Create(20859));
 			LPCValue value5 = LPCValueFactory.CreateMapping();
-			value5.AsMapping.Add("prop", host);
+			value5.AsMapping.Add("prop", prop);
 			value5.AsMapping.Add("level", LPCValueFactory.Create(1));
 			val.AsArray.Add(value5);
 		}
