@@ -97,15 +97,15 @@ public partial class ScriptM
 			int lv22 = 2 + ((skill_level + 18) / 20) * 20;
 			// Offset +20 here rather than +18: for lv22 = 2 the index is 1, for lv22 = 22 it is 2,
 			// so the step read matches the level being unlocked.
-			int num5 = ((new int[] { 0, 200, 500, 0})[(lv22 + 20) / 20]);
+			int step = ((new int[] { 0, 200, 500, 0})[(lv22 + 20) / 20]);
 			// The upper bound stops a next level past the last step (42 for skill_level 22) from
 			// being recorded.
-			if (lv22 <= 22 && lv22 < nearest_difference && num5 > 0)
+			if (lv22 <= 22 && lv22 < nearest_difference && step > 0)
 			{
 				nearest_difference = lv22;
 				LPCValue value5 = LPCValueFactory.CreateArray();
 				value5.AsArray.Add(LPCValueFactory.Create(2980));
-				value5.AsArray.Add(LPCValueFactory.Create(num5));
+				value5.AsArray.Add(LPCValueFactory.Create(step));
 				LPCValue value6 = LPCValueFactory.CreateMapping();
 				value6.AsMapping.Add("prop", value5);
 				value6.AsMapping.Add("level", LPCValueFactory.Create(lv22));
@@ -130,13 +130,13 @@ public partial class ScriptM
 		
 		{
 			int lv28 = 3 + ((skill_level + 2) / 5) * 5;
-			int num7 = ((new int[] { 0, 200, 200, 300, 300, 500, 500, 0})[(lv28 + 2)/5]);
-			if (lv28 <= 28 && lv28 < nearest_difference && num7 > 0)
+			int step = ((new int[] { 0, 200, 200, 300, 300, 500, 500, 0})[(lv28 + 2)/5]);
+			if (lv28 <= 28 && lv28 < nearest_difference && step > 0)
 			{
 				nearest_difference = lv28;
 				LPCValue value9 = LPCValueFactory.CreateArray();
 				value9.AsArray.Add(LPCValueFactory.Create(2795));
-				value9.AsArray.Add(LPCValueFactory.Create(num7));
+				value9.AsArray.Add(LPCValueFactory.Create(step));
 				LPCValue value10 = LPCValueFactory.CreateMapping();
 				value10.AsMapping.Add("prop", value9);
 				value10.AsMapping.Add("level", LPCValueFactory.Create(lv28));
@@ -160,13 +160,13 @@ public partial class ScriptM
 		
 		{
 			int lv24 = 4 + ((skill_level + 6) / 10) * 10;
-			int num9 = ((new int[] { 0, 200, 300, 500, 0})[(lv24 + 6)/10]);
-			if (lv24 <= 24 && lv24 < nearest_difference && num9 > 0)
+			int step = ((new int[] { 0, 200, 300, 500, 0})[(lv24 + 6)/10]);
+			if (lv24 <= 24 && lv24 < nearest_difference && step > 0)
 			{
 				nearest_difference = lv24;
 				LPCValue value13 = LPCValueFactory.CreateArray();
 				value13.AsArray.Add(LPCValueFactory.Create(527));
-				value13.AsArray.Add(LPCValueFactory.Create(num9));
+				value13.AsArray.Add(LPCValueFactory.Create(step));
 				LPCValue value14 = LPCValueFactory.CreateMapping();
 				value14.AsMapping.Add("prop", value13);
 				value14.AsMapping.Add("level", LPCValueFactory.Create(lv24));
@@ -190,13 +190,13 @@ public partial class ScriptM
 		
 		{
 			int lv27 = 7 + ((skill_level + 13) / 20) * 20;
-			int num11 =((new int[] { 0, 200, 500, 0})[(lv27 + 13) / 20]);
-			if (lv27 <= 27 && lv27 < nearest_difference && num11 > 0)
+			int step =((new int[] { 0, 200, 500, 0})[(lv27 + 13) / 20]);
+			if (lv27 <= 27 && lv27 < nearest_difference && step > 0)
 			{
 				nearest_difference = lv27;
 				LPCValue value17 = LPCValueFactory.CreateArray();
 				value17.AsArray.Add(LPCValueFactory.Create(2979));
-				value17.AsArray.Add(LPCValueFactory.Create(num11));
+				value17.AsArray.Add(LPCValueFactory.Create(step));
 				LPCValue value18 = LPCValueFactory.CreateMapping();
 				value18.AsMapping.Add("prop", value17);
 				value18.AsMapping.Add("level", LPCValueFactory.Create(lv27));
@@ -220,13 +220,13 @@ public partial class ScriptM
 		
 		{
 			int lv29 = 9 + ((skill_level + 1) / 10) * 10;
-			int num13 = ((new int[] { 0, 2000, 3000, 5000, 0})[(lv29 + 1) / 10]);
-			if (lv29 <= 29 && lv29 < nearest_difference && num13 > 0)
+			int step = ((new int[] { 0, 2000, 3000, 5000, 0})[(lv29 + 1) / 10]);
+			if (lv29 <= 29 && lv29 < nearest_difference && step > 0)
 			{
 				nearest_difference = lv29;
 				LPCValue value21 = LPCValueFactory.CreateArray();
 				value21.AsArray.Add(LPCValueFactory.Create(2811));
-				value21.AsArray.Add(LPCValueFactory.Create(num13));
+				value21.AsArray.Add(LPCValueFactory.Create(step));
 				LPCValue value22 = LPCValueFactory.CreateMapping();
 				value22.AsMapping.Add("prop", value21);
 				value22.AsMapping.Add("level", LPCValueFactory.Create(lv29));
@@ -251,15 +251,15 @@ public partial class ScriptM
 		
 		{
 			int lv32 = 12 + ((skill_level + 8) / 20) * 20;
-			int num15 =((new int[] { 0, 300, 0})[(lv32 + 8) / 20]);
+			int step =((new int[] { 0, 300, 0})[(lv32 + 8) / 20]);
 			// With only one step, lv32 is 12 just when skill_level is below 12; beyond that the
 			// bound fails.
-			if (lv32 <= 12 && lv32 < nearest_difference && num15 > 0)
+			if (lv32 <= 12 && lv32 < nearest_difference && step > 0)
 			{
 				nearest_difference = lv32;
 				LPCValue value25 = LPCValueFactory.CreateArray();
 				value25.AsArray.Add(LPCValueFactory.Create(2978));
-				value25.AsArray.Add(LPCValueFactory.Create(num15));
+				value25.AsArray.Add(LPCValueFactory.Create(step));
 				LPCValue value26 = LPCValueFactory.CreateMapping();
 				value26.AsMapping.Add("prop", value25);
 				value26.AsMapping.Add("level", LPCValueFactory.Create(lv32));
@@ -282,13 +282,13 @@ public partial class ScriptM
 		}
 		{
 			int lv37 = 17 + ((skill_level + 3) / 20) * 20;
-			int num17 = ((new int[] { 0, 300, 0})[(lv37 + 3) / 20]);
-			if (lv37 <= 17 && lv37 < nearest_difference && num17 > 0)
+			int step = ((new int[] { 0, 300, 0})[(lv37 + 3) / 20]);
+			if (lv37 <= 17 && lv37 < nearest_difference && step > 0)
 			{
 				nearest_difference = lv37;
 				LPCValue value29 = LPCValueFactory.CreateArray();
 				value29.AsArray.Add(LPCValueFactory.Create(2981));
-				value29.AsArray.Add(LPCValueFactory.Create(num17));
+				value29.AsArray.Add(LPCValueFactory.Create(step));
 				LPCValue value30 = LPCValueFactory.CreateMapping();
 				value30.AsMapping.Add("prop", value29);
 				value30.AsMapping.Add("level", LPCValueFactory.Create(lv37));
@@ -311,7 +311,7 @@ public partial class ScriptM
 		}
 		{
 			int lv25 = 5 + ((skill_level + 5) / 10) * 10;
-			int num19 =((new int[] { 0, 100, 150, 300, 0})[(lv25 + 5) / 10]);
+			int step =((new int[] { 0, 100, 150, 300, 0})[(lv25 + 5) / 10]);
 			// This series skips nearest_difference and goes straight into list, so its next level
 			// is always listed as long as it is at most 25. The read at (lv25 + 5) / 10 stays in
 			// range because lv25 can reach at most 35, index 4.
@@ -319,7 +319,7 @@ public partial class ScriptM
 			{
 				LPCValue value33 = LPCValueFactory.CreateArray();
 				value33.AsArray.Add(LPCValueFactory.Create(4715));
-				value33.AsArray.Add(LPCValueFactory.Create(num19));
+				value33.AsArray.Add(LPCValueFactory.Create(step));
 				LPCValue value34 = LPCValueFactory.CreateMapping();
 				value34.AsMapping.Add("prop", value33);
 				value34.AsMapping.Add("level", LPCValueFactory.Create(lv25));
@@ -345,14 +345,14 @@ public partial class ScriptM
 		{
 			// Next step for this series: skill_level 15 gives 10 + 10 = 20, step amount 400.
 			int lv30 = 10 + (skill_level / 10) * 10;
-			int num21 = ((new int[] { 0, 300, 400, 600, 0})[lv30 / 10]);
+			int step = ((new int[] { 0, 300, 400, 600, 0})[lv30 / 10]);
 			// Like the 4715 series, this one is listed directly whenever its next level is 30 or
 			// below.
 			if (lv30 <= 30)
 			{
 				LPCValue value37 = LPCValueFactory.CreateArray();
 				value37.AsArray.Add(LPCValueFactory.Create(13));
-				value37.AsArray.Add(LPCValueFactory.Create(num21));
+				value37.AsArray.Add(LPCValueFactory.Create(step));
 				LPCValue value38 = LPCValueFactory.CreateMapping();
 				value38.AsMapping.Add("prop", value37);
 				value38.AsMapping.Add("level", LPCValueFactory.Create(lv30));
@@ -412,21 +412,21 @@ public partial class ScriptM
 		}
 		
 		{
-			int num5 = 1 + ((skill_level + 4) / 5) * 5;
-			int num6 = ((new int[] { 0, 10, 10, 20, 20, 0})[(num5 + 4)/5]);
+			int next_level = 1 + ((skill_level + 4) / 5) * 5;
+			int step = ((new int[] { 0, 10, 10, 20, 20, 0})[(next_level + 4)/5]);
 			// Bounded on skill_level rather than on the computed level: at 16 the next level is
 			// 21, and at 17 it would be 26, which reads the end-of-table 0 anyway.
-			if (skill_level <= 16 && num5 < nearest_difference && num6 > 0)
+			if (skill_level <= 16 && next_level < nearest_difference && step > 0)
 			{
-				nearest_difference = num5;
+				nearest_difference = next_level;
 				LPCValue value7 = LPCValueFactory.CreateArray();
 				value7.AsArray.Add(LPCValueFactory.Create(4695));
-				value7.AsArray.Add(LPCValueFactory.Create(num6));
+				value7.AsArray.Add(LPCValueFactory.Create(step));
 				value7.AsArray.Add(LPCValueFactory.Create(20859));
 				LPCValue value8 = LPCValueFactory.CreateMapping();
 				value8.AsMapping.Add("prop", value7);
-				value8.AsMapping.Add("level", LPCValueFactory.Create(num5));
-				dictionary.Add(num5, value8);
+				value8.AsMapping.Add("level", LPCValueFactory.Create(next_level));
+				dictionary.Add(next_level, value8);
 			}
 		}
 		
@@ -446,20 +446,20 @@ public partial class ScriptM
 		}
 		
 		{
-			int num7 = 2 + ((skill_level + 3) / 5) * 5;
-			int num8 = ((new int[] { 0, 10, 10, 20, 20, 0})[(num7 + 3) / 5]);
+			int next_level = 2 + ((skill_level + 3) / 5) * 5;
+			int step = ((new int[] { 0, 10, 10, 20, 20, 0})[(next_level + 3) / 5]);
 			
-			if (skill_level <= 17 && num7 < nearest_difference && num8 > 0)
+			if (skill_level <= 17 && next_level < nearest_difference && step > 0)
 			{
-				nearest_difference = num7;
+				nearest_difference = next_level;
 				LPCValue value11 = LPCValueFactory.CreateArray();
 				value11.AsArray.Add(LPCValueFactory.Create(4695));
-				value11.AsArray.Add(LPCValueFactory.Create(num8));
+				value11.AsArray.Add(LPCValueFactory.Create(step));
 				value11.AsArray.Add(LPCValueFactory.Create(20860));
 				LPCValue value12 = LPCValueFactory.CreateMapping();
 				value12.AsMapping.Add("prop", value11);
-				value12.AsMapping.Add("level", LPCValueFactory.Create(num7));
-				dictionary.Add(num7, value12);
+				value12.AsMapping.Add("level", LPCValueFactory.Create(next_level));
+				dictionary.Add(next_level, value12);
 			}
 		}
 		
@@ -484,19 +484,19 @@ public partial class ScriptM
 		}
 		
 		{
-			int num9 = 3 + ((skill_level + 7) / 10) * 10;
-			int num10 = ((new int[] { 0, 20, 30, 0})[(num9 + 7) / 10]);
-			if (skill_level <= 13 && num9 < nearest_difference && num10 > 0)
+			int next_level = 3 + ((skill_level + 7) / 10) * 10;
+			int step = ((new int[] { 0, 20, 30, 0})[(next_level + 7) / 10]);
+			if (skill_level <= 13 && next_level < nearest_difference && step > 0)
 			{
-				nearest_difference = num9;
+				nearest_difference = next_level;
 				LPCValue value15 = LPCValueFactory.CreateArray();
 				value15.AsArray.Add(LPCValueFactory.Create(4100));
-				value15.AsArray.Add(LPCValueFactory.Create(num10));
+				value15.AsArray.Add(LPCValueFactory.Create(step));
 				value15.AsArray.Add(LPCValueFactory.Create(20859));
 				LPCValue value16 = LPCValueFactory.CreateMapping();
 				value16.AsMapping.Add("prop", value15);
-				value16.AsMapping.Add("level", LPCValueFactory.Create(num9));
-				dictionary.Add(num9, value16);
+				value16.AsMapping.Add("level", LPCValueFactory.Create(next_level));
+				dictionary.Add(next_level, value16);
 			}
 		}
 		
@@ -519,19 +519,19 @@ public partial class ScriptM
 		}
 		
 		{
-			int num11 = 4 + ((skill_level + 6) / 10) * 10;
-			int num12 = ((new int[] {0,  500, 700, 0})[(num11 + 6) / 10]);
-			if (skill_level <= 14 && num11 < nearest_difference && num12 > 0)
+			int next_level = 4 + ((skill_level + 6) / 10) * 10;
+			int step = ((new int[] {0,  500, 700, 0})[(next_level + 6) / 10]);
+			if (skill_level <= 14 && next_level < nearest_difference && step > 0)
 			{
-				nearest_difference = num11;
+				nearest_difference = next_level;
 				LPCValue value19 = LPCValueFactory.CreateArray();
 				value19.AsArray.Add(LPCValueFactory.Create(4137));
-				value19.AsArray.Add(LPCValueFactory.Create(num12));
+				value19.AsArray.Add(LPCValueFactory.Create(step));
 				value19.AsArray.Add(LPCValueFactory.Create(20860));
 				LPCValue value20 = LPCValueFactory.CreateMapping();
 				value20.AsMapping.Add("prop", value19);
-				value20.AsMapping.Add("level", LPCValueFactory.Create(num11));
-				dictionary.Add(num11, value20);
+				value20.AsMapping.Add("level", LPCValueFactory.Create(next_level));
+				dictionary.Add(next_level, value20);
 			}
 		}
 		
@@ -554,23 +554,23 @@ public partial class ScriptM
 			}
 		}
 		{
-			int num13 = 5 + ((skill_level + 5) / 10) * 10;
+			int next_level = 5 + ((skill_level + 5) / 10) * 10;
 			// Indexed with skill_level, not the next level, and its 3 entries start at 1: levels
 			// below 15 list a step of 1 at the next level, 15 and up read 0. skill_level 25 or
 			// above indexes past the table.
-			int num14 = ((new int[] { 1, 1, 0})[(skill_level + 5) / 10]);
+			int step = ((new int[] { 1, 1, 0})[(skill_level + 5) / 10]);
 			// Listed directly, bypassing nearest_difference.
-			if (skill_level <= 15 && num14 > 0)
+			if (skill_level <= 15 && step > 0)
 			{
 				LPCValue value23 = LPCValueFactory.CreateArray();
 				value23.AsArray.Add(LPCValueFactory.Create(639));
-				value23.AsArray.Add(LPCValueFactory.Create(num14));
+				value23.AsArray.Add(LPCValueFactory.Create(step));
 				value23.AsArray.Add(LPCValueFactory.Create(20859));
 				LPCValue value24 = LPCValueFactory.CreateMapping();
 				value24.AsMapping.Add("prop", value23);
-				value24.AsMapping.Add("level", LPCValueFactory.Create(num13));
-				list.Add(num13);
-				dictionary.Add(num13, value24);
+				value24.AsMapping.Add("level", LPCValueFactory.Create(next_level));
+				list.Add(next_level);
+				dictionary.Add(next_level, value24);
 			}
 		}
 
@@ -593,19 +593,19 @@ public partial class ScriptM
 			}
 		}
 		{
-			int num15 = 8 + ((skill_level + 2) / 10) * 10;
-			int num16 = ((new int[] { 0, 500, 700, 0})[(num15 + 2) / 10]);
-			if (skill_level <= 18 && num15 < nearest_difference && num16 > 0)
+			int next_level = 8 + ((skill_level + 2) / 10) * 10;
+			int step = ((new int[] { 0, 500, 700, 0})[(next_level + 2) / 10]);
+			if (skill_level <= 18 && next_level < nearest_difference && step > 0)
 			{
-				nearest_difference = num15;
+				nearest_difference = next_level;
 				LPCValue value27 = LPCValueFactory.CreateArray();
 				value27.AsArray.Add(LPCValueFactory.Create(2772));
-				value27.AsArray.Add(LPCValueFactory.Create(num16));
+				value27.AsArray.Add(LPCValueFactory.Create(step));
 				value27.AsArray.Add(LPCValueFactory.Create(20859));
 				LPCValue value28 = LPCValueFactory.CreateMapping();
 				value28.AsMapping.Add("prop", value27);
-				value28.AsMapping.Add("level", LPCValueFactory.Create(num15));
-				dictionary.Add(num15, value28);
+				value28.AsMapping.Add("level", LPCValueFactory.Create(next_level));
+				dictionary.Add(next_level, value28);
 			}
 		}
 		
@@ -627,19 +627,19 @@ public partial class ScriptM
 			}
 		}
 		{
-			int num17 = 9 + ((skill_level + 1) / 10) * 10;
-			int num18 = ((new int[] { 0, 800, 1000, 0})[(num17 + 1) / 10]);
-			if (skill_level <= 19 && num17 < nearest_difference && num18 > 0)
+			int next_level = 9 + ((skill_level + 1) / 10) * 10;
+			int step = ((new int[] { 0, 800, 1000, 0})[(next_level + 1) / 10]);
+			if (skill_level <= 19 && next_level < nearest_difference && step > 0)
 			{
-				nearest_difference = num17;
+				nearest_difference = next_level;
 				LPCValue value31 = LPCValueFactory.CreateArray();
 				value31.AsArray.Add(LPCValueFactory.Create(2772));
-				value31.AsArray.Add(LPCValueFactory.Create(num18));
+				value31.AsArray.Add(LPCValueFactory.Create(step));
 				value31.AsArray.Add(LPCValueFactory.Create(20860));
 				LPCValue value32 = LPCValueFactory.CreateMapping();
 				value32.AsMapping.Add("prop", value31);
-				value32.AsMapping.Add("level", LPCValueFactory.Create(num17));
-				dictionary.Add(num17, value32);
+				value32.AsMapping.Add("level", LPCValueFactory.Create(next_level));
+				dictionary.Add(next_level, value32);
 			}
 		}
 		// 性の威力上昇 10.0	Lv. 10, 20
@@ -661,21 +661,21 @@ public partial class ScriptM
 			}
 		}
 		{
-			int num19 = 10 + (skill_level / 10) * 10;
+			int next_level = 10 + (skill_level / 10) * 10;
 			// Same pattern as the 15-level series: indexed by skill_level, step 1 below level 20,
 			// and skill_level 30 or above throws.
-			int num20 = ((new int[] { 1, 1, 0})[(skill_level) / 10]);
-			if (skill_level <= 20 && num20 > 0)
+			int step = ((new int[] { 1, 1, 0})[(skill_level) / 10]);
+			if (skill_level <= 20 && step > 0)
 			{
 				LPCValue value35 = LPCValueFactory.CreateArray();
 				value35.AsArray.Add(LPCValueFactory.Create(639));
-				value35.AsArray.Add(LPCValueFactory.Create(num20));
+				value35.AsArray.Add(LPCValueFactory.Create(step));
 				value35.AsArray.Add(LPCValueFactory.Create(20860));
 				LPCValue value36 = LPCValueFactory.CreateMapping();
 				value36.AsMapping.Add("prop", value35);
-				value36.AsMapping.Add("level", LPCValueFactory.Create(num19));
-				list.Add(num19);
-				dictionary.Add(num19, value36);
+				value36.AsMapping.Add("level", LPCValueFactory.Create(next_level));
+				list.Add(next_level);
+				dictionary.Add(next_level, value36);
 			}
 		}
 		// Same merge as the other method: the single nearest competing level is added, then all
