@@ -14,9 +14,9 @@ public partial class ScriptM{
             // Lowest next-upgrade level found so far among the competing previews. int.MaxValue
             // means none yet. Only the preview at this level is emitted, so at most one of these
             // competing rows is shown.
-            var kNull=int.MaxValue;
+            var min_level=int.MaxValue;
             // Levels of preview rows that are emitted. Rows added here directly are always shown.
-            // The kNull winner is appended at the end.
+            // The min_level winner is appended at the end.
             var r=new List<int>();
             // Preview rows keyed by level. Dictionary.Add throws on a repeated key, so no two
             // previews may compute the same level.
@@ -43,12 +43,12 @@ public partial class ScriptM{
                 // matches 700-400 in the total table above.
                 var x=1+(skill_level+4)/5*5;
                 var y=new int[]{0,200,200,300,300,500,500,0}[(x+4)/5];
-                // x<kNull keeps only the earliest upcoming change. A later block with a lower x
+                // x<min_level keeps only the earliest upcoming change. A later block with a lower x
                 // replaces this one as the winner, but its row stays unused in t.
-                if(x<=26&&x<kNull&&y>0){
-                    // Because of the x<kNull test, block order matters. A block listed later can
+                if(x<=26&&x<min_level&&y>0){
+                    // Because of the x<min_level test, block order matters. A block listed later can
                     // only take the preview when it upgrades strictly earlier.
-                    kNull=x;
+                    min_level=x;
                     var p=LPCValueFactory.CreateArray();
                         p.AsArray.Add(LPCValueFactory.Create(520));
                         p.AsArray.Add(LPCValueFactory.Create(y));
@@ -75,8 +75,8 @@ public partial class ScriptM{
             {
                 var x=2+(skill_level+3)/5*5;
                 var y=new int[]{0,200,200,300,300,500,500,0}[(x+3)/5];
-                if(x<=27&&x<kNull&&y>0){
-                    kNull=x;
+                if(x<=27&&x<min_level&&y>0){
+                    min_level=x;
                     var p=LPCValueFactory.CreateArray();
                         p.AsArray.Add(LPCValueFactory.Create(2795));
                         p.AsArray.Add(LPCValueFactory.Create(y));
@@ -102,8 +102,8 @@ public partial class ScriptM{
             {
                 var x=3+(skill_level+2)/5*5;
                 var y=new int[]{0,200,200,300,300,500,500,0}[(x+2)/5];
-                if(x<=28&&x<kNull&&y>0){
-                    kNull=x;
+                if(x<=28&&x<min_level&&y>0){
+                    min_level=x;
                     var p=LPCValueFactory.CreateArray();
                         p.AsArray.Add(LPCValueFactory.Create(495));
                         p.AsArray.Add(LPCValueFactory.Create(y));
@@ -129,8 +129,8 @@ public partial class ScriptM{
             {
                 var x=4+(skill_level+6)/10*10;
                 var y=new int[]{0,200,300,500,0}[(x+6)/10];
-                if(x<=24&&x<kNull&&y>0){
-                    kNull=x;
+                if(x<=24&&x<min_level&&y>0){
+                    min_level=x;
                     var p=LPCValueFactory.CreateArray();
                         p.AsArray.Add(LPCValueFactory.Create(2865));
                         p.AsArray.Add(LPCValueFactory.Create(y));
@@ -157,7 +157,7 @@ public partial class ScriptM{
             {
                 var x=5+skill_level/5*5;
                 var y=new int[]{0,100,100,200,200,300,300,0}[x/5];
-                // This preview bypasses kNull and goes into r directly, so it is always listed
+                // This preview bypasses min_level and goes into r directly, so it is always listed
                 // while x<=30, alongside the competing winner.
                 if(x<=30&&y>0){
                     var p=LPCValueFactory.CreateArray();
@@ -186,8 +186,8 @@ public partial class ScriptM{
             {
                 var x=9+(skill_level+1)/10*10;
                 var y=new int[]{0,200,300,500,0}[(x+1)/10];
-                if(x<=29&&x<kNull&&y>0){
-                    kNull=x;
+                if(x<=29&&x<min_level&&y>0){
+                    min_level=x;
                     var p=LPCValueFactory.CreateArray();
                         p.AsArray.Add(LPCValueFactory.Create(2866));
                         p.AsArray.Add(LPCValueFactory.Create(y));
@@ -198,12 +198,12 @@ public partial class ScriptM{
                 }
             }
             // This appends the single earliest competing preview, if any block qualified.
-            if(kNull!=int.MaxValue)r.Add(kNull);
+            if(min_level!=int.MaxValue)r.Add(min_level);
             // Previews appear in ascending level order after all the unlocked rows, whatever order
             // the blocks ran in.
             r.Sort();
             // Every level in r has a matching key in t, because each r.Add is paired with a t.Add
-            // and kNull is only set next to one.
+            // and min_level is only set next to one.
             for(var i=0;i<r.Count;++i)seffect.AsArray.Add(t[r[i]]);
             return seffect;
         }
@@ -213,7 +213,7 @@ public partial class ScriptM{
         /// 50: the block using the 0,40,80,130,200 table throws at 51.
         /// </summary>
         static object EX_SKILLS_PROP_DESTRUCTION_KING(int skill_level){
-            var kNull=int.MaxValue;
+            var min_level=int.MaxValue;
             var r=new List<int>();
             var t=new Dictionary<int,LPCValue>();
             var seffect=LPCValueFactory.CreateArray();
@@ -237,8 +237,8 @@ public partial class ScriptM{
                 // The increment table is 0 from index 7 onward, so once the total plateaus the y>0
                 // test drops this preview.
                 var y=new int[]{0,10,10,20,20,20,20,0,0,0,0,0}[(x+4)/5];
-                if(x<=26&&x<kNull&&y>0){
-                    kNull=x;
+                if(x<=26&&x<min_level&&y>0){
+                    min_level=x;
                     var p=LPCValueFactory.CreateArray();
                         p.AsArray.Add(LPCValueFactory.Create(4699));
                         p.AsArray.Add(LPCValueFactory.Create(y));
@@ -265,8 +265,8 @@ public partial class ScriptM{
             {
                 var x=2+(skill_level+3)/5*5;
                 var y=new int[]{0,10,10,20,20,20,20,0,0,0,0,0}[(x+3)/5];
-                if(x<=27&&x<kNull&&y>0){
-                    kNull=x;
+                if(x<=27&&x<min_level&&y>0){
+                    min_level=x;
                     var p=LPCValueFactory.CreateArray();
                         p.AsArray.Add(LPCValueFactory.Create(4699));
                         p.AsArray.Add(LPCValueFactory.Create(y));
@@ -296,8 +296,8 @@ public partial class ScriptM{
                 // The preview row uses a different first prop value, 4762, than the unlocked row,
                 // 2969. This is kept exactly as given.
                 var y=new int[]{0,30,50,70,0,0,0}[(x+7)/10];
-                if(x<=23&&x<kNull&&y>0){
-                    kNull=x;
+                if(x<=23&&x<min_level&&y>0){
+                    min_level=x;
                     var p=LPCValueFactory.CreateArray();
                         p.AsArray.Add(LPCValueFactory.Create(4762));
                         p.AsArray.Add(LPCValueFactory.Create(y));
@@ -324,8 +324,8 @@ public partial class ScriptM{
             {
                 var x=4+(skill_level+6)/10*10;
                 var y=new int[]{0,800,1000,1200,0,0,0}[(x+6)/10];
-                if(x<=24&&x<kNull&&y>0){
-                    kNull=x;
+                if(x<=24&&x<min_level&&y>0){
+                    min_level=x;
                     var p=LPCValueFactory.CreateArray();
                         p.AsArray.Add(LPCValueFactory.Create(4709));
                         p.AsArray.Add(LPCValueFactory.Create(y));
@@ -353,8 +353,8 @@ public partial class ScriptM{
                 var x=8+(skill_level+2)/10*10;
                 // The preview prop here, 4177, also differs from the unlocked row's 4709.
                 var y=new int[]{0,100,100,100,0,0,0}[(x+2)/10];
-                if(x<=28&&x<kNull&&y>0){
-                    kNull=x;
+                if(x<=28&&x<min_level&&y>0){
+                    min_level=x;
                     var p=LPCValueFactory.CreateArray();
                         p.AsArray.Add(LPCValueFactory.Create(4177));
                         p.AsArray.Add(LPCValueFactory.Create(y));
@@ -381,8 +381,8 @@ public partial class ScriptM{
             {
                 var x=9+(skill_level+1)/10*10;
                 var y=new int[]{0,20,20,40,0,0,0}[(x+1)/10];
-                if(x<=29&&x<kNull&&y>0){
-                    kNull=x;
+                if(x<=29&&x<min_level&&y>0){
+                    min_level=x;
                     var p=LPCValueFactory.CreateArray();
                         p.AsArray.Add(LPCValueFactory.Create(3102));
                         p.AsArray.Add(LPCValueFactory.Create(y));
@@ -414,8 +414,8 @@ public partial class ScriptM{
                 // preview y comes from index 2, which is 50.
                 var x=31+skill_level/30*(skill_level%30+4)/5*5;
                 var y=new int[]{40,40,50,70,0}[skill_level/30*(skill_level%30+4)/5];
-                if(x<=46&&x<kNull&&y>0){
-                    kNull=x;
+                if(x<=46&&x<min_level&&y>0){
+                    min_level=x;
                     var p=LPCValueFactory.CreateArray();
                         p.AsArray.Add(LPCValueFactory.Create(3101));
                         p.AsArray.Add(LPCValueFactory.Create(y));
@@ -447,10 +447,10 @@ public partial class ScriptM{
                 // and y 1000, and index 8 gives level 0 with y 0, so no preview.
                 var x=new int[]{32,34,37,39,42,44,47,49,0}[skill_level/30*(skill_level%30/5*2+skill_level%30%5/2)];
                 var y=new int[]{800,800,1000,1000,1200,1200,2000,2000,0}[skill_level/30*(skill_level%30/5*2+skill_level%30%5/2)];
-                // x<=49 holds for every entry in the table, so only y>0 and kNull gate this
+                // x<=49 holds for every entry in the table, so only y>0 and min_level gate this
                 // preview.
-                if(x<=49&&x<kNull&&y>0){
-                    kNull=x;
+                if(x<=49&&x<min_level&&y>0){
+                    min_level=x;
                     var p=LPCValueFactory.CreateArray();
                         p.AsArray.Add(LPCValueFactory.Create(4709));
                         p.AsArray.Add(LPCValueFactory.Create(y));
@@ -482,8 +482,8 @@ public partial class ScriptM{
                 // This uses the same expression as the unlocked row above, so the preview appears
                 // only once that row is active.
                 var y=Math.Min(skill_level/33*(skill_level%28/5),3);
-                if(x<=48&&x<kNull&&y>0){
-                    kNull=x;
+                if(x<=48&&x<min_level&&y>0){
+                    min_level=x;
                     var p=LPCValueFactory.CreateArray();
                         p.AsArray.Add(LPCValueFactory.Create(639));
                         p.AsArray.Add(LPCValueFactory.Create(1));
@@ -570,7 +570,7 @@ public partial class ScriptM{
                 }
             }
             {
-                // Below 35 this gives x=35, the first step. Its key must not clash with any kNull
+                // Below 35 this gives x=35, the first step. Its key must not clash with any min_level
                 // preview at 35 in t.
                 var x=35+skill_level/35*(skill_level%30/5)*5;
                 if(x<=45){
@@ -616,7 +616,7 @@ public partial class ScriptM{
             }
             // This appends the earliest competing preview after the fixed ones, and the sort below
             // orders them together.
-            if(kNull!=int.MaxValue)r.Add(kNull);
+            if(min_level!=int.MaxValue)r.Add(min_level);
             r.Sort();
             for(var i=0;i<r.Count;++i)seffect.AsArray.Add(t[r[i]]);
             return seffect;
