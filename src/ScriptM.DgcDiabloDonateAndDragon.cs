@@ -239,7 +239,7 @@ using Logic.LPC;
   	{
   		LPCValue prop_list = LPCValueFactory.CreateArray();
   		// The HP base is always the level-60 value, not the character's own level.
-  		int user_maxhp = (int)Formula<int>("CALC_LEVEL_MAX_HP",new object[]{60});
+  		int user_maxhp = Formula<int>("CALC_LEVEL_MAX_HP",new object[]{60});
   		
   		List<float>  str_to_str = new List<float>{0.004F,0.005F,0.006F,0.007F,0.008F,0.009F};
   		List<float>  agi_to_dex = new List<float>{0.004F,0.005F,0.006F,0.007F,0.008F,0.009F};
@@ -254,7 +254,7 @@ using Logic.LPC;
   		// six rates, so index i/10 stays in range only while level is at most 60.
   		for(int i = 0;i < level;i++)
   		{
-  			int index =(int)(i / 10);
+  			int index =i / 10;
   			click_time_to_def += user_maxhp * str_to_str[index];
   			magic_bullet_to_def += user_maxhp * agi_to_dex[index];
   		}
@@ -353,7 +353,7 @@ using Logic.LPC;
   	static object CALC_DIABLO_IMMOLATE_PROP(int level)
   	{
   		LPCValue prop_list = LPCValueFactory.CreateArray();
-  		int user_maxhp = (int)Formula<int>("CALC_LEVEL_MAX_HP",new object[]{60});
+  		int user_maxhp = Formula<int>("CALC_LEVEL_MAX_HP",new object[]{60});
   		//给予的属性
   		LPCValue tmp;
   		tmp =LPCValueFactory.CreateArray();
@@ -537,7 +537,7 @@ using Logic.LPC;
   	{
   		LPCValue prop_list = LPCValueFactory.CreateArray();
         //用户最大 HP
-  		int user_maxhp = (int)Formula<int>("CALC_LEVEL_MAX_HP",new object[]{user_level});
+  		int user_maxhp = Formula<int>("CALC_LEVEL_MAX_HP",new object[]{user_level});
   		// Clamps level to 0–99 before the tier sum. The five tiers cover 20, 20, 20, 20 and 19
   		// levels, so 99 fills them exactly. Level 30 gives 0.0015*20 + 0.002*10 = 0.05. Level 99
   		// gives the maximum of 0.2465.
@@ -562,7 +562,7 @@ using Logic.LPC;
   	{
   		LPCValue prop_list = LPCValueFactory.CreateArray();
         //用户最大 HP
-  		int user_maxhp = (int)Formula<int>("CALC_LEVEL_MAX_HP",new object[]{user_level});
+  		int user_maxhp = Formula<int>("CALC_LEVEL_MAX_HP",new object[]{user_level});
   		// Same tier curve and clamp as the other dragon skills, e.g. 0.05 of HP at level 30.
   		level = Math.Min(99, Math.Max(0, level));
   		float prop = 0.0015f * Math.Min(20, level) + 0.002f * Math.Min(20, Math.Max(level - 20, 0)) + 0.0025f * Math.Min(20, Math.Max(level - 40, 0)) + 0.003f * Math.Min(20, Math.Max(level - 60, 0)) + 0.0035f * Math.Min(19, Math.Max(level - 80, 0));
@@ -586,7 +586,7 @@ using Logic.LPC;
   	{
   		LPCValue prop_list = LPCValueFactory.CreateArray();
         //用户最大 HP
-  		int user_maxhp = (int)Formula<int>("CALC_LEVEL_MAX_HP",new object[]{user_level});
+  		int user_maxhp = Formula<int>("CALC_LEVEL_MAX_HP",new object[]{user_level});
   		level = Math.Min(99, Math.Max(0, level));
   		// Uses two tier curves. At level 30 the HP share is 0.003*20 + 0.004*10 = 0.1, and the
   		// spirit share is 0.0009*20 + 0.0012*10 = 0.03.
@@ -610,7 +610,7 @@ using Logic.LPC;
   	{
   		LPCValue prop_list = LPCValueFactory.CreateArray();
         //用户最大 HP
-  		int user_maxhp = (int)Formula<int>("CALC_LEVEL_MAX_HP",new object[]{user_level});
+  		int user_maxhp = Formula<int>("CALC_LEVEL_MAX_HP",new object[]{user_level});
   		level = Math.Min(99, Math.Max(0, level));
   		// Same curve as the other 0.0015-based skills. Both attributes receive equal values.
   		float prop = 0.0015f * Math.Min(20, level) + 0.002f * Math.Min(20, Math.Max(level - 20, 0)) + 0.0025f * Math.Min(20, Math.Max(level - 40, 0)) + 0.003f * Math.Min(20, Math.Max(level - 60, 0)) + 0.0035f * Math.Min(19, Math.Max(level - 80, 0));
@@ -632,7 +632,7 @@ using Logic.LPC;
   	{
   		LPCValue prop_list = LPCValueFactory.CreateArray();
         //用户最大 HP
-  		int user_maxhp = (int)Formula<int>("CALC_LEVEL_MAX_HP",new object[]{user_level});
+  		int user_maxhp = Formula<int>("CALC_LEVEL_MAX_HP",new object[]{user_level});
   		level = Math.Min(99, Math.Max(0, level));
   		// Same curve again, so the two values always match each other.
   		float prop = 0.0015f * Math.Min(20, level) + 0.002f * Math.Min(20, Math.Max(level - 20, 0)) + 0.0025f * Math.Min(20, Math.Max(level - 40, 0)) + 0.003f * Math.Min(20, Math.Max(level - 60, 0)) + 0.0035f * Math.Min(19, Math.Max(level - 80, 0));
@@ -654,7 +654,7 @@ using Logic.LPC;
   	{
   		LPCValue prop_list = LPCValueFactory.CreateArray();
         //用户最大 HP
-  		int user_maxhp = (int)Formula<int>("CALC_LEVEL_MAX_HP",new object[]{user_level});
+  		int user_maxhp = Formula<int>("CALC_LEVEL_MAX_HP",new object[]{user_level});
   		level = Math.Min(99, Math.Max(0, level));
   		// Toughness follows the 0.0009 curve (0.03 at level 30). The second value follows the
   		// 0.0012 curve (0.0012*20 + 0.0015*10 = 0.039 at level 30).
@@ -686,11 +686,11 @@ using Logic.LPC;
   		//给予的属性
   		LPCValue tmp=LPCValueFactory.CreateArray();
   		tmp.AsArray.Add(LPCValueFactory.Create(2805));
-  		tmp.AsArray.Add(LPCValueFactory.Create((int)(10*level)));
+  		tmp.AsArray.Add(LPCValueFactory.Create(10*level));
   		prop_list.AsArray.Add(tmp);
   		tmp =LPCValueFactory.CreateArray();
   		tmp.AsArray.Add(LPCValueFactory.Create(2786));
-  		tmp.AsArray.Add(LPCValueFactory.Create((int)(10*level)));
+  		tmp.AsArray.Add(LPCValueFactory.Create(10*level));
   		prop_list.AsArray.Add(tmp);
     	return prop_list;
     }
