@@ -35,7 +35,7 @@ public class GameInitCtr : MonoBehaviour {
     void CheckFont() {
         Scheduler.Add("开始确认本机使用的字体");
         App.dynamicFont = false;
-        UIFont dynamicUIFont = (UIFont)(Resources.Load("font/font_dynamic") as GameObject).GetComponent<UIFont>();
+        UIFont dynamicUIFont = (Resources.Load("font/font_dynamic") as GameObject).GetComponent<UIFont>();
         // Asking the font to render a known string forces glyphs into its texture; if any pixel
         // then has non-zero alpha, dynamic fonts work on this device.
         dynamicUIFont.dynamicFont.RequestCharactersInTexture(L.ACTIVITYUI_MENU_1);
@@ -72,7 +72,7 @@ IEnumerator Init() {
         ClientLogUtil.Log(101);
 
         Scheduler.Add("开始加载字体");
-        App.artFont = (UIFont)(Resources.Load("font/artfont") as GameObject).GetComponent<UIFont>();
+        App.artFont = (Resources.Load("font/artfont") as GameObject).GetComponent<UIFont>();
         FontSwitchCtr.SwitchFont();
         yield return null;
         // Two empty frames let the font switch take effect before the config prefab is created.
