@@ -68,12 +68,12 @@ public class SevenFile
 
                 long outSize;
                 // Taken before the 13 header bytes are read, so it counts them too.
-                long te = input.Length - input.Position;
+                long inSize = input.Length - input.Position;
 
                 // Consumes the header, leaving input positioned at the LZMA data.
                 decoder.SetDecoderProperties(GetLzmaProperties(input, out outSize));
 
-                decoder.Code(input, output, te, outSize, null);
+                decoder.Code(input, output, inSize, outSize, null);
                 output.Flush();
                 output.Close();
                 input.Close(); 
@@ -104,8 +104,8 @@ public class SevenFile
             {
                 foreach (string dir in dirs)
                 {
-                    string[] files2 = System.IO.Directory.GetFiles(dir);
-                    foreach (string name in files2)
+                    string[] dirFiles = System.IO.Directory.GetFiles(dir);
+                    foreach (string name in dirFiles)
                     {
                         ls.Add(name);
                     }
