@@ -270,12 +270,12 @@ public class SevenFile
         };
 
         Object[] properties = {
-                            (Int32)(262144),
-                            (Int32)(2),
-                            (Int32)(3),
-                            (Int32)(0),
-                            (Int32)(2),
-                            (Int32)(256),
+                            262144,
+                            2,
+                            3,
+                            0,
+                            2,
+                            256,
                             "bt4",
                             false
         };
