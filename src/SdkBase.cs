@@ -102,11 +102,11 @@ public abstract class SdkBase:MonoBehaviour
 		if(!relogin) Login();
         else Relogin();
 		
-		int ti = GameUtil.Tick;
+		int startTick = GameUtil.Tick;
         // Polls the login for up to 120000 ticks; IsLogin turning true ends the wait early.
-        while (GameUtil.Tick - ti < 120000)
+        while (GameUtil.Tick - startTick < 120000)
         {
-            if (GameUtil.Tick - ti < 5000) {
+            if (GameUtil.Tick - startTick < 5000) {
 				GrayCtr.StopGray(button);
 			}
 		
