@@ -39,8 +39,8 @@ public class AnimationEndCtr : MonoBehaviour
                 }
                 yield return null;
             }
-            float now2 = Time.time;
-            while(Time.time - now2 < 5f && ComboUI.instance != null && ComboUI.instance.gameObject.activeInHierarchy)
+            float comboStart = Time.time;
+            while(Time.time - comboStart < 5f && ComboUI.instance != null && ComboUI.instance.gameObject.activeInHierarchy)
             {
                 yield return null;
             }
