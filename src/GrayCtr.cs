@@ -32,7 +32,7 @@ public class GrayCtr:MonoBehaviour
 		{
 			return;
 		}
-		GrayCtr gray= ob.AddComponent<GrayCtr>();
+		ob.AddComponent<GrayCtr>();
     }
     public static void StopGray(GameObject ob)
     {

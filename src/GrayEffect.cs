@@ -8,7 +8,7 @@ public class GrayEffect : MonoBehaviour
 		{
 			return;
 		}
-		GrayEffect gray= ob.AddComponent<GrayEffect>();
+		ob.AddComponent<GrayEffect>();
 	}
 	public static void StopGray(GameObject ob)
 	{
