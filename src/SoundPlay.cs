@@ -448,11 +448,11 @@ public class SoundPlay : MonoBehaviour
     {
         if (instance == null) return;
 
-        Coroutine.DispatchService(instance._FadeOutVolume(targVol, upOrDown),
+        Coroutine.DispatchService(instance._FadeVolume(targVol, upOrDown),
             instance.gameObject);
     }
 
-    private IEnumerator _FadeOutVolume(float targVol, bool upOrDown)
+    private IEnumerator _FadeVolume(float targVol, bool upOrDown)
     {
         if (upOrDown)
         {
