@@ -44,8 +44,8 @@ public class WorldBossUI : MonoBehaviour
     static public int STATE_WORLDBOSS = 0;
     static public int STATE_RANK = 1;
     private int state;
-    private int fightRemainTime;
-    private int heartRemainTime;
+    private int fightEndTime;
+    private int heartenStopTime;
     private int heartTimes;
     static public bool bAutoFight; // 是否自动战斗
     
@@ -296,10 +296,10 @@ public class WorldBossUI : MonoBehaviour
 
     private void OnAttackClick(int index)
     {
-        // fightRemainTime holds the server time when the fight cooldown ends. Attacking earlier
+        // fightEndTime holds the server time when the fight cooldown ends. Attacking earlier
         // asks for a paid attack (mode 1) at the gem cost; after it ends, a free attack (mode 0)
         // is sent.
-        if (Communicate.ServerTime < fightRemainTime)
+        if (Communicate.ServerTime < fightEndTime)
         {
             MenuFactory.ShowBoolDialog(string.Format(L.WorldBoss_7, COST.WORLDBOSS_5), string.Empty, OnConfirmAttack);
         }
@@ -323,7 +323,7 @@ public class WorldBossUI : MonoBehaviour
         }
         // Auto-fight only starts at once when the cooldown is over. Otherwise OnUpdateFightTime
         // starts it when the countdown ends.
-        if (Communicate.ServerTime >= fightRemainTime && bAutoFight)
+        if (Communicate.ServerTime >= fightEndTime && bAutoFight)
         {
             CmdStartWorldBossCombat.Go(0);            
             CombatM.EnableAutoCombat = true;
@@ -424,7 +424,7 @@ public class WorldBossUI : MonoBehaviour
             return;
         }
 
-        fightRemainTime = ME.user.QueryAttrib("world_boss_fight_time");
+        fightEndTime = ME.user.QueryAttrib("world_boss_fight_time");
         // A repeating invoke on the same method name can be started more than once. Each copy
         // stops itself at the end of the countdown.
         InvokeRepeating("OnUpdateFightTime", 0f, 1f);
@@ -432,7 +432,7 @@ public class WorldBossUI : MonoBehaviour
 
     private void OnUpdateFightTime()
     {
-        int remainTime = fightRemainTime - Communicate.ServerTime;
+        int remainTime = fightEndTime - Communicate.ServerTime;
         if (remainTime <= 0 || infoPanel.GetButtonTextureName(2) != iconFight.name || !WorldBossManager.IsOpen())
         {
             // The loop stops when the countdown ends, when the slot no longer holds the fight
@@ -462,10 +462,10 @@ public class WorldBossUI : MonoBehaviour
             return;
         }
 
-        heartRemainTime = ME.user.QueryAttrib("hearten_stop_time");
+        heartenStopTime = ME.user.QueryAttrib("hearten_stop_time");
         // While the buff is still active, the encourage button is disabled and the buff countdown
         // is shown.
-        if (heartRemainTime - Communicate.ServerTime > 0 && infoPanel.GetButtonTextureName(1) == iconEncourage.name)
+        if (heartenStopTime - Communicate.ServerTime > 0 && infoPanel.GetButtonTextureName(1) == iconEncourage.name)
         {
             encourageRemainTime.SetActive(true);
             infoPanel.EnableButton(1, false, false);
@@ -475,7 +475,7 @@ public class WorldBossUI : MonoBehaviour
 
     private void OnUpdateHeartenTime()
     {
-        int remainTime = heartRemainTime - Communicate.ServerTime;
+        int remainTime = heartenStopTime - Communicate.ServerTime;
         if (remainTime <= 0 || infoPanel.GetButtonTextureName(1) != iconEncourage.name || !WorldBossManager.IsOpen())
         {
             CancelInvoke("OnUpdateHeartenTime");
