@@ -56,7 +56,7 @@ public class WorldBossUI : MonoBehaviour
         Scheduler.Call(() =>
         {
             GameObject prefab = ResourceLoader<GameObject, DefaultParser>.RawObject("prefabs/InfoPanel");
-            GameObject instance = (GameObject)GameObjectLoader.InstantiateLayer(prefab, transform.FindChild("Panel"));
+            GameObject instance = GameObjectLoader.InstantiateLayer(prefab, transform.FindChild("Panel"));
             infoPanel = instance.GetComponent<ScrollInfoPanel>();
             // The return button is added once here and never destroyed by SetButton, which only
             // removes slots 1 to 3.

@@ -35,7 +35,7 @@ public class WorldCupFightUI : MonoBehaviour
         {
             SetTips();
             GameObject prefab = ResourceLoader<GameObject, DefaultParser>.RawObject("prefabs/InfoPanel");
-            GameObject obj = (GameObject)GameObjectLoader.InstantiateLayer(prefab, transform.FindChild("InfoPanel"));
+            GameObject obj = GameObjectLoader.InstantiateLayer(prefab, transform.FindChild("InfoPanel"));
             infoPanel = obj.GetComponent<ScrollInfoPanel>();
             infoPanel.AddButton(returnBtn, OnReturnClick);
             infoPanel.UpdateText(string.Empty);
