@@ -20,21 +20,21 @@ namespace Logic
         {
             if(para != null && para.IsMapping){
                 if(para.AsMapping["self_rank"] != null){
-                    LPCArray t1 = para.AsMapping["self_rank"].AsArray;
-                    if(t1.Count>0){
+                    LPCArray selfRank = para.AsMapping["self_rank"].AsArray;
+                    if(selfRank.Count>0){
                         RankM.myLadderRank = para.AsMapping["self_rank"].AsArray[0].AsInt;
                     }
-                    if(t1.Count>1){
+                    if(selfRank.Count>1){
                         RankM.myLevelRank = para.AsMapping["self_rank"].AsArray[1].AsInt;
                     }
-                    if(t1.Count>3){
+                    if(selfRank.Count>3){
                         RankM.myQualifyRank = para.AsMapping["self_rank"].AsArray[3].AsInt;
                     }
                 }
                 if(para.AsMapping["top_count"] != null){
-                    LPCArray t2 = para.AsMapping["top_count"].AsArray;
-                    for(int i=0; i<t2.Count; i++){
-                        if(t2[i].AsInt > 0){
+                    LPCArray topCount = para.AsMapping["top_count"].AsArray;
+                    for(int i=0; i<topCount.Count; i++){
+                        if(topCount[i].AsInt > 0){
                             // Only set here, never cleared: any nonzero count marks data present.
                             RankM.hasRankData = true;
                             break;
