@@ -25,9 +25,9 @@ namespace Logic
             int page = values["page"].AsInt;
             Dictionary<string, Property> carry = ME.user.baggage.GetPageCarry(page);
             // Snapshot taken so Destroy can remove entries from carry without breaking the loop.
-            foreach (Property lst in new List<Property>(carry.Values))
+            foreach (Property prop in new List<Property>(carry.Values))
             {
-                lst.Destroy();
+                prop.Destroy();
             }
         }
     }
