@@ -45,7 +45,7 @@ public partial class ScriptM
 
         // This is the first level of the next tier. For example, skill_level 7 gives 1 + 2*5 = 11.
         int required_sq = 1 + (skill_level + 4) / 5 * 5;
-        // This table holds the per-tier increments of the cumulative table on line 18, so an
+        // This table holds the per-tier increments of the cumulative table above, so an
         // upcoming record shows the gain rather than the new total. For example, level 11 gives
         // (11+4)/5 = 3, so the gain is 300, matching 700 - 400.
         value = (new int[] { 0, 200, 200, 300, 300, 500, 500, 750, 750, 0 })[(required_sq + 4) / 5];
@@ -65,7 +65,7 @@ public partial class ScriptM
         }
 
         // This is the same tier scheme offset by one level: tiers start at level 2, 7, 12 and so
-        // on. The cumulative table is identical to line 18.
+        // on. The cumulative table is identical to the first one.
         value = (new int[] { 0, 200, 400, 700, 1000, 1500, 2000, 2750, 3500, 0 })[(skill_level + 3) / 5];
         if (value > 0)
         {
@@ -93,7 +93,7 @@ public partial class ScriptM
             level2prop.Add(required_sq, record);
         }
 
-        // Tiers start at level 3, 8, 13 and so on. The gains table on line 83 holds the
+        // Tiers start at level 3, 8, 13 and so on. The gains table below holds the
         // differences of this one. For example, 3500 - 2000 = 1500.
         value = (new int[] { 0, 1000, 2000, 3500, 5000, 6500, 8000, 10000, 12000, 0 })[(skill_level + 2) / 5];
         if (value > 0)
@@ -121,7 +121,7 @@ public partial class ScriptM
             level2prop.Add(required_sq, record);
         }
 
-        // Tiers start at level 4, 9, 14 and so on. The line 109 gains table is the difference of
+        // Tiers start at level 4, 9, 14 and so on. The gains table below is the difference of
         // consecutive entries here.
         value = (new int[] { 0, 500, 1000, 1750, 2500, 3250, 4000, 5000, 6000, 0 })[(skill_level + 1) / 5];
         if (value > 0)
@@ -327,7 +327,7 @@ public partial class ScriptM
         }
 
         required_sq = 3 + (skill_level + 7) / 10 * 10;
-        // This table holds the increments of the line 255 table, for example 150 - 80 = 70.
+        // This table holds the increments of the table above, for example 150 - 80 = 70.
         value = (new int[] { 0, 30, 50, 70, 0 })[(required_sq + 7) / 10];
         if (required_sq <= 23 && required_sq < min_level && value > 0)
         {
@@ -342,7 +342,7 @@ public partial class ScriptM
             level2prop.Add(required_sq, record);
         }
 
-        // Ten-level tiers start at level 4, 14 and 24. The line 297 table holds the differences,
+        // Ten-level tiers start at level 4, 14 and 24. The table below holds the differences,
         // for example 4000 - 2400 = 1600.
         value = (new int[] { 0, 1000, 2400, 4000, 0 })[(skill_level + 6) / 10];
         if (value > 0)
