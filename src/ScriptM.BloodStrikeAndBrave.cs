@@ -20,10 +20,10 @@ public partial class ScriptM
 	{
 		#region 初期化処理
 		
-		// nearest_difference holds the lowest upcoming step level among the tracked bonuses; it
+		// min_level holds the lowest upcoming step level among the tracked bonuses; it
 		// starts at int.MaxValue so the first qualifying level always replaces it, and it is
 		// compared against int.MaxValue near the end to tell whether any was found.
-		int nearest_difference = int.MaxValue;
+		int min_level = int.MaxValue;
 		// Holds the levels whose records get appended after the current ones; it is sorted before
 		// output, so records come out in ascending level order.
 		List<int> list = new List<int>();
@@ -62,12 +62,12 @@ public partial class ScriptM
 			// 200 at level 6 plus 200 gives the 400 at level 11.
 			int prop1 = (new int[] { 0, 200, 200, 300, 300, 500, 500, 0})[(lv6_10 + 4)/5];
 			
-			// Only the smallest next level among the series using nearest_difference is kept in
+			// Only the smallest next level among the series using min_level is kept in
 			// the output; a later series whose level is lower replaces the value, but its
 			// dictionary entry stays without being listed.
-			if (lv6_10 <= 26 && lv6_10 < nearest_difference && prop1 > 0)
+			if (lv6_10 <= 26 && lv6_10 < min_level && prop1 > 0)
 			{
-				nearest_difference = lv6_10;
+				min_level = lv6_10;
 				LPCValue list3 = LPCValueFactory.CreateArray();
 				list3.AsArray.Add(LPCValueFactory.Create(25));
 				list3.AsArray.Add(LPCValueFactory.Create(prop1));
@@ -100,9 +100,9 @@ public partial class ScriptM
 			int step = ((new int[] { 0, 200, 500, 0})[(lv22 + 20) / 20]);
 			// The upper bound stops a next level past the last step (42 for skill_level 22) from
 			// being recorded.
-			if (lv22 <= 22 && lv22 < nearest_difference && step > 0)
+			if (lv22 <= 22 && lv22 < min_level && step > 0)
 			{
-				nearest_difference = lv22;
+				min_level = lv22;
 				LPCValue value5 = LPCValueFactory.CreateArray();
 				value5.AsArray.Add(LPCValueFactory.Create(2980));
 				value5.AsArray.Add(LPCValueFactory.Create(step));
@@ -131,9 +131,9 @@ public partial class ScriptM
 		{
 			int lv28 = 3 + ((skill_level + 2) / 5) * 5;
 			int step = ((new int[] { 0, 200, 200, 300, 300, 500, 500, 0})[(lv28 + 2)/5]);
-			if (lv28 <= 28 && lv28 < nearest_difference && step > 0)
+			if (lv28 <= 28 && lv28 < min_level && step > 0)
 			{
-				nearest_difference = lv28;
+				min_level = lv28;
 				LPCValue value9 = LPCValueFactory.CreateArray();
 				value9.AsArray.Add(LPCValueFactory.Create(2795));
 				value9.AsArray.Add(LPCValueFactory.Create(step));
@@ -161,9 +161,9 @@ public partial class ScriptM
 		{
 			int lv24 = 4 + ((skill_level + 6) / 10) * 10;
 			int step = ((new int[] { 0, 200, 300, 500, 0})[(lv24 + 6)/10]);
-			if (lv24 <= 24 && lv24 < nearest_difference && step > 0)
+			if (lv24 <= 24 && lv24 < min_level && step > 0)
 			{
-				nearest_difference = lv24;
+				min_level = lv24;
 				LPCValue value13 = LPCValueFactory.CreateArray();
 				value13.AsArray.Add(LPCValueFactory.Create(527));
 				value13.AsArray.Add(LPCValueFactory.Create(step));
@@ -191,9 +191,9 @@ public partial class ScriptM
 		{
 			int lv27 = 7 + ((skill_level + 13) / 20) * 20;
 			int step =((new int[] { 0, 200, 500, 0})[(lv27 + 13) / 20]);
-			if (lv27 <= 27 && lv27 < nearest_difference && step > 0)
+			if (lv27 <= 27 && lv27 < min_level && step > 0)
 			{
-				nearest_difference = lv27;
+				min_level = lv27;
 				LPCValue value17 = LPCValueFactory.CreateArray();
 				value17.AsArray.Add(LPCValueFactory.Create(2979));
 				value17.AsArray.Add(LPCValueFactory.Create(step));
@@ -221,9 +221,9 @@ public partial class ScriptM
 		{
 			int lv29 = 9 + ((skill_level + 1) / 10) * 10;
 			int step = ((new int[] { 0, 2000, 3000, 5000, 0})[(lv29 + 1) / 10]);
-			if (lv29 <= 29 && lv29 < nearest_difference && step > 0)
+			if (lv29 <= 29 && lv29 < min_level && step > 0)
 			{
-				nearest_difference = lv29;
+				min_level = lv29;
 				LPCValue value21 = LPCValueFactory.CreateArray();
 				value21.AsArray.Add(LPCValueFactory.Create(2811));
 				value21.AsArray.Add(LPCValueFactory.Create(step));
@@ -254,9 +254,9 @@ public partial class ScriptM
 			int step =((new int[] { 0, 300, 0})[(lv32 + 8) / 20]);
 			// With only one step, lv32 is 12 just when skill_level is below 12; beyond that the
 			// bound fails.
-			if (lv32 <= 12 && lv32 < nearest_difference && step > 0)
+			if (lv32 <= 12 && lv32 < min_level && step > 0)
 			{
-				nearest_difference = lv32;
+				min_level = lv32;
 				LPCValue value25 = LPCValueFactory.CreateArray();
 				value25.AsArray.Add(LPCValueFactory.Create(2978));
 				value25.AsArray.Add(LPCValueFactory.Create(step));
@@ -283,9 +283,9 @@ public partial class ScriptM
 		{
 			int lv37 = 17 + ((skill_level + 3) / 20) * 20;
 			int step = ((new int[] { 0, 300, 0})[(lv37 + 3) / 20]);
-			if (lv37 <= 17 && lv37 < nearest_difference && step > 0)
+			if (lv37 <= 17 && lv37 < min_level && step > 0)
 			{
-				nearest_difference = lv37;
+				min_level = lv37;
 				LPCValue value29 = LPCValueFactory.CreateArray();
 				value29.AsArray.Add(LPCValueFactory.Create(2981));
 				value29.AsArray.Add(LPCValueFactory.Create(step));
@@ -312,7 +312,7 @@ public partial class ScriptM
 		{
 			int lv25 = 5 + ((skill_level + 5) / 10) * 10;
 			int step =((new int[] { 0, 100, 150, 300, 0})[(lv25 + 5) / 10]);
-			// This series skips nearest_difference and goes straight into list, so its next level
+			// This series skips min_level and goes straight into list, so its next level
 			// is always listed as long as it is at most 25. The read at (lv25 + 5) / 10 stays in
 			// range because lv25 can reach at most 35, index 4.
 			if (lv25 <= 25)
@@ -362,10 +362,10 @@ public partial class ScriptM
 		}
 		
 		// Adds the one nearest upcoming level picked across the series that compete for
-		// nearest_difference; int.MaxValue means none qualified.
-		if (nearest_difference != int.MaxValue)
+		// min_level; int.MaxValue means none qualified.
+		if (min_level != int.MaxValue)
 		{
-			list.Add(nearest_difference);
+			list.Add(min_level);
 		}
 		
 		list.Sort();
@@ -385,7 +385,7 @@ public partial class ScriptM
 	{
 		#region 初期化処理
 		
-		int nearest_difference = int.MaxValue;
+		int min_level = int.MaxValue;
 		List<int> list = new List<int>();
 		Dictionary<int, LPCValue> dictionary = new Dictionary<int, LPCValue>();
 		LPCValue val = LPCValueFactory.CreateArray();
@@ -416,9 +416,9 @@ public partial class ScriptM
 			int step = ((new int[] { 0, 10, 10, 20, 20, 0})[(next_level + 4)/5]);
 			// Bounded on skill_level rather than on the computed level: at 16 the next level is
 			// 21, and at 17 it would be 26, which reads the end-of-table 0 anyway.
-			if (skill_level <= 16 && next_level < nearest_difference && step > 0)
+			if (skill_level <= 16 && next_level < min_level && step > 0)
 			{
-				nearest_difference = next_level;
+				min_level = next_level;
 				LPCValue value7 = LPCValueFactory.CreateArray();
 				value7.AsArray.Add(LPCValueFactory.Create(4695));
 				value7.AsArray.Add(LPCValueFactory.Create(step));
@@ -449,9 +449,9 @@ public partial class ScriptM
 			int next_level = 2 + ((skill_level + 3) / 5) * 5;
 			int step = ((new int[] { 0, 10, 10, 20, 20, 0})[(next_level + 3) / 5]);
 			
-			if (skill_level <= 17 && next_level < nearest_difference && step > 0)
+			if (skill_level <= 17 && next_level < min_level && step > 0)
 			{
-				nearest_difference = next_level;
+				min_level = next_level;
 				LPCValue value11 = LPCValueFactory.CreateArray();
 				value11.AsArray.Add(LPCValueFactory.Create(4695));
 				value11.AsArray.Add(LPCValueFactory.Create(step));
@@ -486,9 +486,9 @@ public partial class ScriptM
 		{
 			int next_level = 3 + ((skill_level + 7) / 10) * 10;
 			int step = ((new int[] { 0, 20, 30, 0})[(next_level + 7) / 10]);
-			if (skill_level <= 13 && next_level < nearest_difference && step > 0)
+			if (skill_level <= 13 && next_level < min_level && step > 0)
 			{
-				nearest_difference = next_level;
+				min_level = next_level;
 				LPCValue value15 = LPCValueFactory.CreateArray();
 				value15.AsArray.Add(LPCValueFactory.Create(4100));
 				value15.AsArray.Add(LPCValueFactory.Create(step));
@@ -521,9 +521,9 @@ public partial class ScriptM
 		{
 			int next_level = 4 + ((skill_level + 6) / 10) * 10;
 			int step = ((new int[] {0,  500, 700, 0})[(next_level + 6) / 10]);
-			if (skill_level <= 14 && next_level < nearest_difference && step > 0)
+			if (skill_level <= 14 && next_level < min_level && step > 0)
 			{
-				nearest_difference = next_level;
+				min_level = next_level;
 				LPCValue value19 = LPCValueFactory.CreateArray();
 				value19.AsArray.Add(LPCValueFactory.Create(4137));
 				value19.AsArray.Add(LPCValueFactory.Create(step));
@@ -559,7 +559,7 @@ public partial class ScriptM
 			// below 15 list a step of 1 at the next level, 15 and up read 0. skill_level 25 or
 			// above indexes past the table.
 			int step = ((new int[] { 1, 1, 0})[(skill_level + 5) / 10]);
-			// Listed directly, bypassing nearest_difference.
+			// Listed directly, bypassing min_level.
 			if (skill_level <= 15 && step > 0)
 			{
 				LPCValue value23 = LPCValueFactory.CreateArray();
@@ -595,9 +595,9 @@ public partial class ScriptM
 		{
 			int next_level = 8 + ((skill_level + 2) / 10) * 10;
 			int step = ((new int[] { 0, 500, 700, 0})[(next_level + 2) / 10]);
-			if (skill_level <= 18 && next_level < nearest_difference && step > 0)
+			if (skill_level <= 18 && next_level < min_level && step > 0)
 			{
-				nearest_difference = next_level;
+				min_level = next_level;
 				LPCValue value27 = LPCValueFactory.CreateArray();
 				value27.AsArray.Add(LPCValueFactory.Create(2772));
 				value27.AsArray.Add(LPCValueFactory.Create(step));
@@ -629,9 +629,9 @@ public partial class ScriptM
 		{
 			int next_level = 9 + ((skill_level + 1) / 10) * 10;
 			int step = ((new int[] { 0, 800, 1000, 0})[(next_level + 1) / 10]);
-			if (skill_level <= 19 && next_level < nearest_difference && step > 0)
+			if (skill_level <= 19 && next_level < min_level && step > 0)
 			{
-				nearest_difference = next_level;
+				min_level = next_level;
 				LPCValue value31 = LPCValueFactory.CreateArray();
 				value31.AsArray.Add(LPCValueFactory.Create(2772));
 				value31.AsArray.Add(LPCValueFactory.Create(step));
@@ -680,9 +680,9 @@ public partial class ScriptM
 		}
 		// Same merge as the other method: the single nearest competing level is added, then all
 		// levels are sorted.
-		if (nearest_difference != int.MaxValue)
+		if (min_level != int.MaxValue)
 		{
-			list.Add(nearest_difference);
+			list.Add(min_level);
 		}
 		
 		list.Sort();
